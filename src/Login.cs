@@ -260,7 +260,7 @@ namespace Alnelin.Main
                                         return true;
                                     }
                                 };
-                                Modal.open(modalConfig);
+                                AntdUI.Modal.open(modalConfig);
                                 Application.Exit();
                             }
                         }
@@ -291,7 +291,7 @@ namespace Alnelin.Main
             avatar.Radius = 8;
             Panel.Controls.Add(avatar);
 
-            Modal.open(new Modal.Config(this, global_data.Lang[Lang]["btn_jishu"], Panel)
+            AntdUI.Modal.open(new Modal.Config(this, global_data.Lang[Lang]["btn_jishu"], Panel)
             {
                 Width = 600,
                 CancelText = null,
@@ -309,7 +309,7 @@ namespace Alnelin.Main
             avatar.Image = Resources.qq;
             avatar.Size = new Size(391, 455);
             avatar.Radius = 8;
-            Modal.open(new Modal.Config(this, "", avatar)
+            AntdUI.Modal.open(new Modal.Config(this, "", avatar)
             {
                 Width = 600,
                 CancelText = null,

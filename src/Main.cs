@@ -2285,8 +2285,8 @@ namespace Alnelin.Main
                 });
                 int tick_value = 480;
                 int tempo= Convert.ToInt32( num_tempo.Text);
-                double temp =  60000d / (tempo * tick_value);
-                timer_play_global.Interval = Math.Max(1, (int)temp);
+                double interval =  60000d / (tempo * tick_value);
+                timer_play_global.Interval = Math.Max(1, (int)interval);
                 var total_time = bASS_BLL.total_second;
                 long very_time= (total_time) / list.Count;
                 int labl_num = 0;

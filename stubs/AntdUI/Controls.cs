@@ -126,12 +126,16 @@ namespace AntdUI
 
     public class FlowPanel : System.Windows.Forms.FlowLayoutPanel
     {
+        public FlowPanel() { SetStyle(ControlStyles.SupportsTransparentBackColor, true); }
         public override string Text { get; set; }
     }
 
     namespace In
     {
-        public class FlowLayoutPanel : System.Windows.Forms.FlowLayoutPanel { }
+        public class FlowLayoutPanel : System.Windows.Forms.FlowLayoutPanel
+        {
+            public FlowLayoutPanel() { SetStyle(ControlStyles.SupportsTransparentBackColor, true); }
+        }
     }
 
     public class Avatar : PictureBox

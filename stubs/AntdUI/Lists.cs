@@ -61,6 +61,7 @@ namespace AntdUI
             Items = new MenuItemCollection(null) { Owner = this };
             AutoScroll = true;
             DoubleBuffered = true;
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
         }
         public MenuItemCollection Items { get; }
         public float IconRatio { get; set; }
@@ -148,7 +149,7 @@ namespace AntdUI
     {
         int selectIndex;
         readonly ToolTip tip = new ToolTip();
-        public Segmented() { DoubleBuffered = true; }
+        public Segmented() { DoubleBuffered = true; SetStyle(ControlStyles.SupportsTransparentBackColor, true); }
         public List<SegmentedItem> Items { get; } = new List<SegmentedItem>();
         public Color? BackHover { get; set; }
         public Color? BackActive { get; set; }

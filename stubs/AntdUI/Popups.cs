@@ -53,7 +53,13 @@ namespace AntdUI
             using (var form = new Form { Text = config.Title, FormBorderStyle = FormBorderStyle.FixedDialog, MaximizeBox = false, MinimizeBox = false, ShowInTaskbar = false, StartPosition = FormStartPosition.CenterParent })
             {
                 var title = new Label { Text = config.Title, Font = new Font(form.Font.FontFamily, 12f, FontStyle.Bold), Location = new Point(12, 8), AutoSize = true };
-                Control content = config.Content as Control ?? new Label { Text = config.Content?.ToString(), MaximumSize = new Size(config.Width - 30, 0), AutoSize = true };
+                Control content = config.Content as Control;
+                if (content == null)
+                {
+                    string text = config.Content?.ToString();
+                    int height = TextRenderer.MeasureText(text, form.Font, new Size(config.Width - 30, 0), TextFormatFlags.WordBreak).Height;
+                    content = new Label { Text = text, Size = new Size(config.Width - 30, height + 4) };
+                }
                 content.Location = new Point(12, 40);
                 form.Controls.Add(title);
                 form.Controls.Add(content);

@@ -41,7 +41,7 @@ namespace Microsoft.Web.WebView2.WinForms
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            TextRenderer.DrawText(e.Graphics, source?.ToString(), Font, ClientRectangle, Color.Gray, TextFormatFlags.WordBreak);
+            TextRenderer.DrawText(e.Graphics, source?.ToString(), SystemFonts.DefaultFont, ClientRectangle, Color.Gray, TextFormatFlags.WordBreak | TextFormatFlags.NoPrefix);
         }
     }
 }
