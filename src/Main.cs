@@ -1581,7 +1581,7 @@ namespace Alnelin.Main
             //load data
             AntdUI.MenuItem l = new AntdUI.MenuItem();
             l.Icon = Resources.menus_child;
-            l.Icon = Resources.menus_child;
+            l.Tag = string.Format("{0}:{1}", 2, list[1].levels.Count - 1);
             l.IconActive = Resources.menus_child_select;
             l.Text = string.Format("{0}:{1}", level.cn_name, initi_leve_value(level.txt));
             menu_jishus.Items[1].Sub.Add(l);
@@ -2009,7 +2009,7 @@ namespace Alnelin.Main
                 string name = "";
                 try
                 {
-                    string[] temps = fileName.Split('\\');
+                    string[] temps = fileName.Split('\\', '/');
                     name = temps[temps.Length - 1].Split('.')[0];
                     string new_sf_file = "\\fluidsynth\\sf2\\" + temps[temps.Length - 1];
                     string new_file_name = Application.StartupPath + new_sf_file;
@@ -2534,7 +2534,7 @@ namespace Alnelin.Main
             int tempo_value = Convert.ToInt32(num_tempo.Value);
             var leves = get_leves();
             var yueqi = get_yueqis();
-            string midi_file_path = string.Format("{0}\\{1}", Application.StartupPath, ConfigurationManager.AppSettings["Cache"].ToString());
+            string midi_file_path = string.Format("{0}\\{1}", Application.StartupPath, ConfigurationManager.AppSettings["midi_file"].ToString());
             filenames= bianqu.Shengcheng_yg_Midi(diaoshi_id, fengge_id, leves, yueqi, midi_file_path, temp_path, tempo_value, Lable_Yueduan.Text.ToString());
             return filenames;
         }

@@ -34,7 +34,7 @@ namespace AntdUI
     {
         TTypeMini type;
         bool loading;
-        public Button() { FlatStyle = FlatStyle.Flat; FlatAppearance.BorderSize = 0; TextImageRelation = TextImageRelation.ImageBeforeText; }
+        public Button() { FlatStyle = FlatStyle.Flat; FlatAppearance.BorderColor = Color.Silver; TextImageRelation = TextImageRelation.ImageBeforeText; }
         public TTypeMini Type
         {
             get => type;
@@ -117,17 +117,38 @@ namespace AntdUI
 
     public class Panel : System.Windows.Forms.Panel
     {
-        public Color Back { get => BackColor; set => BackColor = value; }
+        Color back = Color.Empty;
+        public Color Back { get => back; set { back = value; Invalidate(); } }
         public int Radius { get; set; }
+        protected override void OnPaintBackground(PaintEventArgs e)
+        {
+            base.OnPaintBackground(e);
+            if (!back.IsEmpty)
+                using (var b = new SolidBrush(back)) e.Graphics.FillRectangle(b, Padding.Left, Padding.Top, Width - Padding.Horizontal, Height - Padding.Vertical);
+        }
         [Browsable(false)]
         public Padding padding { get => Padding; set => Padding = value; }
-        public override string Text { get; set; }
     }
 
-    public class FlowPanel : System.Windows.Forms.FlowLayoutPanel
+    // 流式面板：子控件按 Controls 的倒序从左到右排列（BringToFront 的控件排在最后）
+    public class FlowPanel : System.Windows.Forms.Panel
     {
-        public FlowPanel() { SetStyle(ControlStyles.SupportsTransparentBackColor, true); }
-        public override string Text { get; set; }
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            int x = Padding.Left, y = Padding.Top, row = 0;
+            for (int i = Controls.Count - 1; i >= 0; i--)
+            {
+                Control c = Controls[i];
+                if (x > Padding.Left && x + c.Width + c.Margin.Horizontal > ClientSize.Width)
+                {
+                    x = Padding.Left; y += row; row = 0;
+                }
+                c.Location = new Point(x + c.Margin.Left, y + c.Margin.Top + AutoScrollPosition.Y);
+                x += c.Width + c.Margin.Horizontal;
+                row = Math.Max(row, c.Height + c.Margin.Vertical);
+            }
+        }
     }
 
     namespace In
@@ -144,7 +165,6 @@ namespace AntdUI
         public int Radius { get; set; }
         public Color BorderColor { get; set; }
         public float BorderWidth { get; set; }
-        public override string Text { get; set; }
         protected override void OnPaint(PaintEventArgs pe)
         {
             base.OnPaint(pe);
