@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.Configuration;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Net;
+using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Alnelin.Main.Properties;
@@ -97,6 +99,15 @@ namespace Alnelin.Main.lib
                 config.AppSettings.Settings[key].Value = value;
             config.Save(ConfigurationSaveMode.Modified);
             ConfigurationManager.RefreshSection("appSettings");
+            NameValueCollection settings = ConfigurationManager.AppSettings;
+            if (settings[key] != value)
+            {
+                // Mono 的 RefreshSection 不会重新读取：直接改内存中的 appSettings
+                PropertyInfo read_only = typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.Instance | BindingFlags.NonPublic);
+                read_only.SetValue(settings, false);
+                settings[key] = value;
+                read_only.SetValue(settings, true);
+            }
         }
         /// <summary>
         /// 今日剩余生成次数，格式 yyyy-MM-dd|n

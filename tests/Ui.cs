@@ -1,0 +1,178 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using Alnelin.Main.lib;
+using Alnelin.Model;
+using Newtonsoft.Json;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Alnelin.Tests
+{
+    using Common = Alnelin.Main.lib.Common;
+
+    /// <summary>
+    /// 窗体都在同一个界面线程上创建和操作；模态框打开时由计时器在其消息循环中处理
+    /// </summary>
+    public static class Ui
+    {
+        static readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
+        public static string Dir = Application.StartupPath;
+
+        static Ui()
+        {
+            var thread = new Thread(() => { foreach (var action in queue.GetConsumingEnumerable()) action(); }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
+        public static T Run<T>(Func<T> func)
+        {
+            T result = default(T);
+            Exception error = null;
+            var done = new ManualResetEventSlim();
+            queue.Add(() =>
+            {
+                try { result = func(); }
+                catch (Exception e) { error = e; }
+                finally { done.Set(); }
+            });
+            if (!done.Wait(120000)) throw new TimeoutException("the window didn't answer");
+            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+            return result;
+        }
+
+        public static void Run(Action action) => Run(() => { action(); return 0; });
+
+        /// <summary>
+        /// 在界面线程上处理消息，直到条件成立
+        /// </summary>
+        public static bool Pump(Func<bool> until, int ms = 15000)
+        {
+            var clock = Stopwatch.StartNew();
+            while (!until())
+            {
+                if (clock.ElapsedMilliseconds > ms) return false;
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 下一个满足条件的新窗口出现时（包括模态框、消息框）对它执行 act
+        /// </summary>
+        public static void When(Func<Form, bool> match, Action<Form> act)
+        {
+            var known = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            var clock = Stopwatch.StartNew();
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => !known.Contains(f) && f.Visible && match(f));
+                if (form == null && clock.ElapsedMilliseconds < 30000) return;
+                timer.Stop();
+                timer.Dispose();
+                if (form != null) act(form);
+            };
+            timer.Start();
+        }
+
+        public static void WhenText(string text, Action<Form> act) => When(f => HasText(f, text), act);
+
+        public static IEnumerable<Control> All(Control root)
+        {
+            foreach (Control c in root.Controls)
+            {
+                yield return c;
+                foreach (var d in All(c)) yield return d;
+            }
+        }
+
+        public static bool HasText(Control root, string text) => All(root).Any(c => c.Text == text);
+
+        public static T Find<T>(Control root, string name) where T : Control => (T)root.Controls.Find(name, true)[0];
+
+        public static void Click(Form form, string text) => All(form).OfType<System.Windows.Forms.Button>().First(b => b.Text == text).PerformClick();
+
+        /// <summary>
+        /// 触发控件受保护的 OnXxx 方法（键盘、鼠标、拖放事件）
+        /// </summary>
+        public static void Raise(Control control, string method, EventArgs args)
+        {
+            var m = control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { args.GetType() }, null);
+            m.Invoke(control, new object[] { args });
+        }
+
+        public static void Type(AntdUI.Input input, char c)
+        {
+            Raise(input, "OnKeyPress", new KeyPressEventArgs(c));
+            Raise(input, "OnKeyUp", new KeyEventArgs(c == '\b' ? Keys.Back : Keys.D0 + (c - '0')));
+        }
+
+        public static void RightClick(Control control)
+        {
+            Raise(control, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, 0, -1000, 0));
+        }
+
+        public static string Lang(string key) => global_data.Lang["cn"][key];
+
+        /// <summary>
+        /// 每个测试前：关闭窗口，恢复数据文件、配置和输出目录
+        /// </summary>
+        public static void Reset()
+        {
+            Run(() =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+                string pristine = Path.Combine(Dir, "pristine");
+                File.Copy(Path.Combine(pristine, "App.config"), Path.Combine(Dir, "xunit.console.exe.config"), true);
+                ConfigurationManager.RefreshSection("appSettings");
+                foreach (var file in Directory.GetFiles(pristine, "*.json"))
+                    File.Copy(file, global_data.data_file(Path.GetFileName(file)), true);
+                foreach (var file in Directory.GetFiles(Path.Combine(Dir, "fluidsynth", "sf2")).Where(f => !f.EndsWith("TimGM6mb.sf2")))
+                    File.Delete(file);
+                foreach (var folder in new[] { "mid_output", "audio_output" })
+                    if (Directory.Exists(Path.Combine(Dir, folder))) Directory.Delete(Path.Combine(Dir, folder), true);
+                Common.CleanupFiles(Path.Combine(Dir, "Cache"));
+                global_data.list_fengge = load<List<Fengge_model>>("fengge.json");
+                global_data.list_leves = load<List<Levels_model>>("levels.json");
+                global_data.list_sf = load<List<Sf_model>>("sf.json");
+                global_data.user_info = new User_Info();
+                Common.save_config_AppSettings("shuoming", "1");
+            });
+        }
+
+        static T load<T>(string name) => JsonConvert.DeserializeObject<T>(File.ReadAllText(global_data.data_file(name)));
+
+        /// <summary>
+        /// 以某会员等级登录后打开主窗口（跳过登录窗口）
+        /// </summary>
+        public static Main.Main OpenMain(string gid)
+        {
+            global_data.user_info = new User_Info { id = 7, nickname = "Tester", gid = gid, gname = gid == "1" ? "免费会员" : "会员" };
+            var main = new Main.Main();
+            main.Show();
+            Pump(() => false, 300);
+            return main;
+        }
+
+        public static string[] Files(string folder, string pattern) =>
+            Directory.Exists(Path.Combine(Dir, folder)) ? Directory.GetFiles(Path.Combine(Dir, folder), pattern, SearchOption.AllDirectories) : new string[0];
+    }
+
+    public abstract class UiTest : IDisposable
+    {
+        protected UiTest() { Ui.Reset(); }
+        public void Dispose() { Ui.Reset(); }
+    }
+}
