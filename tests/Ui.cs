@@ -148,6 +148,8 @@ namespace Alnelin.Tests
                 global_data.list_leves = load<List<Levels_model>>("levels.json");
                 global_data.list_sf = load<List<Sf_model>>("sf.json");
                 global_data.user_info = new User_Info();
+                // 两次保存保证内存中的配置按恢复后的文件重新载入
+                Common.save_config_AppSettings("shuoming", "0");
                 Common.save_config_AppSettings("shuoming", "1");
             });
         }

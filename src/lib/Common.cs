@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Collections.Specialized;
 using System.Configuration;
 using System.Diagnostics;
 using System.Drawing;
@@ -99,14 +98,11 @@ namespace Alnelin.Main.lib
                 config.AppSettings.Settings[key].Value = value;
             config.Save(ConfigurationSaveMode.Modified);
             ConfigurationManager.RefreshSection("appSettings");
-            NameValueCollection settings = ConfigurationManager.AppSettings;
-            if (settings[key] != value)
+            if (ConfigurationManager.AppSettings[key] != value)
             {
-                // Mono 的 RefreshSection 不会重新读取：直接改内存中的 appSettings
-                PropertyInfo read_only = typeof(NameObjectCollectionBase).GetProperty("IsReadOnly", BindingFlags.Instance | BindingFlags.NonPublic);
-                read_only.SetValue(settings, false);
-                settings[key] = value;
-                read_only.SetValue(settings, true);
+                // Mono 的 RefreshSection 不重新读取：换一个新的配置系统，下次读取时重新载入配置文件
+                Type client = typeof(ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem");
+                typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, Activator.CreateInstance(client, true));
             }
         }
         /// <summary>
