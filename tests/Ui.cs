@@ -102,6 +102,12 @@ namespace Alnelin.Tests
 
         public static T Find<T>(Control root, string name) where T : Control => (T)root.Controls.Find(name, true)[0];
 
+        /// <summary>
+        /// 点击任一打开窗口（弹出列表、抽屉）中文字为 text 的按钮
+        /// </summary>
+        public static void ClickIn(string text) =>
+            Click(Application.OpenForms.Cast<Form>().Last(f => All(f).OfType<System.Windows.Forms.Button>().Any(b => b.Text == text)), text);
+
         public static void Click(Form form, string text) => All(form).OfType<System.Windows.Forms.Button>().First(b => b.Text == text).PerformClick();
 
         /// <summary>
@@ -118,6 +124,16 @@ namespace Alnelin.Tests
             Raise(input, "OnKeyPress", new KeyPressEventArgs(c));
             Raise(input, "OnKeyUp", new KeyEventArgs(c == '\b' ? Keys.Back : Keys.D0 + (c - '0')));
         }
+
+        /// <summary>
+        /// 在名称输入框对话框中填入 name 并确定
+        /// </summary>
+        public static void WhenNameAsked(string name, Action<Form> after = null) => WhenText(Lang("Message_shurumingcheng"), f =>
+        {
+            All(f).OfType<AntdUI.Input>().First().Text = name;
+            Click(f, "OK");
+            after?.Invoke(f);
+        });
 
         public static void RightClick(Control control)
         {
