@@ -10,7 +10,7 @@ trap 'kill $server' EXIT
 sleep 1
 cd tests/bin/Debug
 status=0
-MONO_IOMAP=all xvfb-run -a -s "-screen 0 1920x1200x24" mono xunit.console.exe Alnelin.Tests.dll -noappdomain -xml results.xml || status=$?
+MONO_IOMAP=all xvfb-run -a -s "-screen 0 1920x1200x24" mono --debug xunit.console.exe Alnelin.Tests.dll -noappdomain -xml results.xml || status=$?
 passed=$(grep -o 'passed="[0-9]*"' results.xml | head -1 | tr -dc 0-9)
 failed=$(grep -o 'failed="[0-9]*"' results.xml | head -1 | tr -dc 0-9)
 echo "${passed:-0} passed, ${failed:-0} failed"
