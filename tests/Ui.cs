@@ -135,6 +135,22 @@ namespace Alnelin.Tests
             after?.Invoke(f);
         });
 
+        /// <summary>
+        /// 按下并拖出窗口；开始拖放后由 xdotool 在窗口内松开鼠标结束拖放
+        /// </summary>
+        public static void DragOut(Form main, Control control, bool release = true, int x = 2)
+        {
+            var spot = main.PointToScreen(new System.Drawing.Point(main.ClientSize.Width / 2, main.ClientSize.Height - 8));
+            if (release)
+                new Thread(() =>
+                {
+                    Thread.Sleep(2000);
+                    Process.Start("xdotool", string.Format("mousemove {0} {1} mousedown 1 mouseup 1", spot.X, spot.Y)).WaitForExit();
+                }) { IsBackground = true }.Start();
+            Raise(control, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, x, 2, 0));
+            Raise(control, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, -5000, 2, 0));
+        }
+
         public static void RightClick(Control control)
         {
             Raise(control, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, 0, -1000, 0));

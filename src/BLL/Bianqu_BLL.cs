@@ -64,10 +64,11 @@ namespace Alnelin.BLL
 
         public string Shengcheng_Midi(int diaoshi, int diaoxing, Dictionary<string, List<Jishu_model>> leves, Dictionary<string, List<yue_qi>> yueqi, string midi_folder, string output_folder, int tempo, string name)
         {
-            List<Part> parts = build_parts(diaoshi, diaoxing, leves, yueqi, midi_folder);
+            long length;
+            List<Part> parts = build_parts(diaoshi, diaoxing, leves, yueqi, midi_folder, out length);
             Directory.CreateDirectory(output_folder);
             string file = Path.Combine(output_folder, unique_name(name) + ".mid");
-            write_midi(file, parts, tempo);
+            write_midi(file, parts, tempo, length);
             return file;
         }
 
@@ -78,7 +79,8 @@ namespace Alnelin.BLL
         {
             Dictionary<string, string> files = new Dictionary<string, string>();
             Directory.CreateDirectory(output_folder);
-            foreach (Part part in build_parts(diaoshi, diaoxing, leves, yueqi, midi_folder))
+            long length;
+            foreach (Part part in build_parts(diaoshi, diaoxing, leves, yueqi, midi_folder, out length))
             {
                 string key = part.Name;
                 for (int i = 2; files.ContainsKey(key); i++)
@@ -86,7 +88,7 @@ namespace Alnelin.BLL
                     key = part.Name + "_" + i;
                 }
                 string file = Path.Combine(output_folder, unique_name(name + "_" + key) + ".mid");
-                write_midi(file, new List<Part> { part }, tempo);
+                write_midi(file, new List<Part> { part }, tempo, length);
                 files.Add(key, file);
             }
             return files;
@@ -107,16 +109,16 @@ namespace Alnelin.BLL
                 place_pattern(part, Path.Combine(midi_folder, parts[i]), 0, length, jishus, diaoshi, diaoxing);
                 string name = parts.Length > 1 ? yueqi_name + "_" + (i + 1) : yueqi_name;
                 string file = Path.Combine(output_folder, unique_name(name) + ".mid");
-                write_midi(file, new List<Part> { part }, 0);
+                write_midi(file, new List<Part> { part }, 0, length);
                 files.Add(file);
             }
             return files;
         }
 
-        private List<Part> build_parts(int diaoshi, int diaoxing, Dictionary<string, List<Jishu_model>> leves, Dictionary<string, List<yue_qi>> yueqi, string midi_folder)
+        private List<Part> build_parts(int diaoshi, int diaoxing, Dictionary<string, List<Jishu_model>> leves, Dictionary<string, List<yue_qi>> yueqi, string midi_folder, out long start)
         {
             Dictionary<string, Part> parts = new Dictionary<string, Part>();
-            long start = 0;
+            start = 0;
             foreach (var leve in leves)
             {
                 List<Jishu_model> jishus = leve.Value;
@@ -245,15 +247,14 @@ namespace Alnelin.BLL
         }
 
         /// <summary>
-        /// 写 type-1 midi：第 0 轨速度，之后每个声部一轨、一个通道和音色
+        /// 写 type-1 midi：第 0 轨速度，之后每个声部一轨、一个通道和音色；长度 end 为和弦总长
         /// </summary>
-        private static void write_midi(string file, List<Part> parts, int tempo)
+        private static void write_midi(string file, List<Part> parts, int tempo, long end)
         {
             MidiEventCollection events = new MidiEventCollection(1, Ticks);
             IList<MidiEvent> head = events.AddTrack();
             if (tempo > 0)
                 head.Add(new TempoEvent(60000000 / tempo, 0));
-            long end = parts.SelectMany(a => a.Notes).Select(a => a.Time + a.Length).DefaultIfEmpty(0).Max();
             head.Add(new MetaEvent(MetaEventType.EndTrack, 0, end));
             int channel = 1;
             foreach (Part part in parts)
