@@ -6,7 +6,7 @@ dotnet build src/Alnelin.Main.csproj -nologo -v q
 dotnet build stubs/AccountServer/AccountServer.csproj -nologo -v q
 mono stubs/AccountServer/bin/Debug/net48/AccountServer.exe &
 server=$!
-trap 'kill $server' EXIT
+trap 'kill $server 2>/dev/null || true' EXIT
 sleep 1
 cd src/bin/Debug
 MONO_IOMAP=all mono Alnelin.Main.exe

@@ -20,7 +20,6 @@ namespace Alnelin.Tests
         static List<AntdUI.Segmented> Switches(Form main, int i) => Section(main, i).Controls[1].Controls[1].Controls.Cast<AntdUI.Segmented>().ToList();
         static int Sections(Form main) => Ui.Find<AntdUI.In.FlowLayoutPanel>(main, "Flowpanel_Main").Controls.Count;
         static AntdUI.Button SectionButton(Form main, string name) => Ui.Find<AntdUI.FlowPanel>(main, "fPanel_yueduans").Controls.Cast<AntdUI.Button>().First(b => b.Text == name);
-        static bool IsMessageBox(Form f) => f.GetType().Name == "MessageBoxForm";
 
         // J6：无人登录时主窗口先打开登录窗口；登录后显示用户名、会员和今日剩余次数
         [Fact]
@@ -141,12 +140,12 @@ namespace Alnelin.Tests
                 Assert.Equal("Ⅰ---Ⅴ---Ⅵ", box.Text);
 
                 int refused = 0;
-                Ui.When(IsMessageBox, f => { refused++; f.Close(); });
+                Ui.WhenMessageBox(() => refused++);
                 Ui.Raise(box, "OnKeyPress", new KeyPressEventArgs('a'));
                 Assert.Equal(1, refused);
                 Assert.Equal("Ⅰ---Ⅴ---Ⅵ", box.Text);
 
-                Ui.When(IsMessageBox, f => { refused++; f.Close(); });
+                Ui.WhenMessageBox(() => refused++);
                 Slots(main, 0)[2].Text = "9";
                 Assert.Equal(2, refused);
                 Assert.Equal("", Slots(main, 0)[2].Text);

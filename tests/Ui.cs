@@ -76,16 +76,31 @@ namespace Alnelin.Tests
             var known = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             var clock = Stopwatch.StartNew();
+            long done = -1;
             timer.Tick += (s, e) =>
             {
+                // 处理完后再走几拍：模态循环要再收到一条消息才会发现对话框已关闭
+                if (done >= 0)
+                {
+                    if (clock.ElapsedMilliseconds - done > 300) { timer.Stop(); timer.Dispose(); }
+                    return;
+                }
                 var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => !known.Contains(f) && f.Visible && match(f));
                 if (form == null && clock.ElapsedMilliseconds < 30000) return;
-                timer.Stop();
-                timer.Dispose();
+                done = clock.ElapsedMilliseconds;
                 if (form != null) act(form);
             };
             timer.Start();
         }
+
+        /// <summary>
+        /// 关掉下一个消息框
+        /// </summary>
+        public static void WhenMessageBox(Action shown = null) => When(f => f.GetType().Name == "MessageBoxForm", box =>
+        {
+            shown?.Invoke();
+            box.Close();
+        });
 
         public static void WhenText(string text, Action<Form> act) => When(f => HasText(f, text), act);
 

@@ -175,9 +175,15 @@ namespace Alnelin.Main.lib
         {
             return Resources.ResourceManager.GetObject(name) as Image ?? (name.EndsWith("_Select") ? Resources.yueqi_defalut_select : Resources.yueqi_defalut);
         }
+        /// <summary>
+        /// 在系统的文件管理器中打开文件夹
+        /// </summary>
         public static void OpenFolderInExplorer(string path)
         {
-            Process.Start(path.Replace('\\', Path.DirectorySeparatorChar));
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                Process.Start("explorer.exe", path);
+            else
+                Process.Start("xdg-open", path.Replace('\\', '/'));
         }
         /// <summary>
         /// 清空文件夹中的文件和子文件夹
