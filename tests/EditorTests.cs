@@ -15,8 +15,6 @@ namespace Alnelin.Tests
 
     public class EditorTests : UiTest
     {
-        static Control Section(Form main, int i) => Ui.Find<AntdUI.In.FlowLayoutPanel>(main, "Flowpanel_Main").Controls[i];
-        static List<AntdUI.Segmented> Switches(Form main, int i) => Section(main, i).Controls[1].Controls[1].Controls.Cast<AntdUI.Segmented>().ToList();
         static string Saved(string file) => File.ReadAllText(global_data.data_file(file));
 
         static void SeedSavedStyle(string name)
@@ -66,7 +64,7 @@ namespace Alnelin.Tests
 
                 menu.Select(menu.Items[0].Sub[1], true);
                 Assert.Equal("Ⅰ---Ⅴ---Ⅵ---Ⅳ---", box.Text);
-                Assert.Equal("6", ((AntdUI.Input)Section(main, 1).Controls[1].Controls[0].Controls[8].Controls[1]).Text);
+                Assert.Equal("6", ((AntdUI.Input)Ui.Section(main, 1).Controls[1].Controls[0].Controls[8].Controls[1]).Text);
 
                 bool refused = false;
                 Ui.WhenNameAsked("", f =>
@@ -96,14 +94,14 @@ namespace Alnelin.Tests
             Ui.Run(() =>
             {
                 var main = Ui.OpenMain("1");
-                var piano = Switches(main, 0)[0];
+                var piano = Ui.Switches(main, 0)[0];
                 Ui.Raise(piano, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 2, 5, 0));
                 Assert.Equal(0, piano.SelectIndex);
                 Ui.Raise(piano, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, piano.Width - 2, 5, 0));
                 Assert.Equal(2, piano.SelectIndex);
                 Ui.Raise(piano, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 2, 5, 0));
-                ((AntdUI.Button)Section(main, 0).Controls[0].Controls[2]).PerformClick();
-                Assert.All(Switches(main, 0), s => Assert.InRange(s.SelectIndex, 1, s.Items.Count - 1));
+                ((AntdUI.Button)Ui.Section(main, 0).Controls[0].Controls[2]).PerformClick();
+                Assert.All(Ui.Switches(main, 0), s => Assert.InRange(s.SelectIndex, 1, s.Items.Count - 1));
             });
         }
 

@@ -12,7 +12,6 @@ namespace Alnelin.Tests
 {
     public class EngineTests : UiTest
     {
-        static Control Section(Form main, int i) => Ui.Find<AntdUI.In.FlowLayoutPanel>(main, "Flowpanel_Main").Controls[i];
 
         static List<NoteOnEvent> Notes(MidiFile midi, int program) =>
             Enumerable.Range(0, midi.Tracks).Select(t => midi.Events[t])
@@ -66,13 +65,13 @@ namespace Alnelin.Tests
             Ui.Run(() =>
             {
                 var main = MainInD("2");
-                Ui.DragOut(main, Section(main, 1).Controls[0].Controls[3]);
+                Ui.DragOut(main, Ui.Section(main, 1).Controls[0].Controls[3]);
                 var section = Ui.Files("Cache", "B_*.mid").Single();
                 var midi = new MidiFile(section, false);
                 Assert.Equal(16 * 480, End(midi));
                 Assert.Equal(45, Notes(midi, 33).First(n => n.AbsoluteTime == 4 * 480).NoteNumber);
 
-                var piano = (AntdUI.Segmented)Section(main, 0).Controls[1].Controls[1].Controls[0];
+                var piano = (AntdUI.Segmented)Ui.Section(main, 0).Controls[1].Controls[1].Controls[0];
                 Ui.DragOut(main, piano, true, piano.Width - 2);
                 Assert.Equal(2, piano.SelectIndex);
                 var parts = Ui.Files("Cache", "Acoustic_Grand_Piano_*.mid");

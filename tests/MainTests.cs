@@ -15,9 +15,7 @@ namespace Alnelin.Tests
 
     public class MainTests : UiTest
     {
-        static Control Section(Form main, int i) => Ui.Find<AntdUI.In.FlowLayoutPanel>(main, "Flowpanel_Main").Controls[i];
-        static List<AntdUI.Input> Slots(Form main, int i) => Section(main, i).Controls[1].Controls[0].Controls.Cast<Control>().Select(p => (AntdUI.Input)p.Controls[1]).ToList();
-        static List<AntdUI.Segmented> Switches(Form main, int i) => Section(main, i).Controls[1].Controls[1].Controls.Cast<AntdUI.Segmented>().ToList();
+        static List<AntdUI.Input> Slots(Form main, int i) => Ui.Section(main, i).Controls[1].Controls[0].Controls.Cast<Control>().Select(p => (AntdUI.Input)p.Controls[1]).ToList();
         static int Sections(Form main) => Ui.Find<AntdUI.In.FlowLayoutPanel>(main, "Flowpanel_Main").Controls.Count;
         static AntdUI.Button SectionButton(Form main, string name) => Ui.Find<AntdUI.FlowPanel>(main, "fPanel_yueduans").Controls.Cast<AntdUI.Button>().First(b => b.Text == name);
 
@@ -80,7 +78,7 @@ namespace Alnelin.Tests
                 Assert.Equal(2, Ui.Find<AntdUI.FlowPanel>(main, "fPanel_yueduans").Controls.Count);
                 Assert.Equal(128m, Ui.Find<AntdUI.InputNumber>(main, "num_tempo").Value);
                 Assert.Equal(16, Slots(main, 0).Count);
-                Assert.Equal(3, Switches(main, 0).Count);
+                Assert.Equal(3, Ui.Switches(main, 0).Count);
 
                 menu.Select(menu.Items[0].Sub[1], true);
                 Assert.Equal("BA", Ui.Find<AntdUI.Input>(main, "Lable_Yueduan").Text);
@@ -88,7 +86,7 @@ namespace Alnelin.Tests
                 Assert.Equal("A", Ui.Find<AntdUI.Dropdown>(main, "Drop_diaoxing").Text);
                 Assert.Equal("自然小调", Ui.Find<AntdUI.Dropdown>(main, "Drop_diaoshi").Text);
                 Assert.Equal("Ⅵ---Ⅳ---", Ui.Find<AntdUI.Input>(main, "txt_jishu_globa").Text);
-                Assert.All(Switches(main, 0), s => Assert.Equal(2, s.SelectIndex));
+                Assert.All(Ui.Switches(main, 0), s => Assert.Equal(2, s.SelectIndex));
                 Assert.Equal("6", Slots(main, 0)[0].Text);
                 Assert.Equal("4", Slots(main, 1)[4].Text);
             });
@@ -112,7 +110,7 @@ namespace Alnelin.Tests
                 Ui.Find<AntdUI.Button>(main, "btn_level_del").PerformClick();
                 Assert.Equal("ABB", sequence.Text);
                 Assert.Equal(3, Sections(main));
-                Assert.EndsWith("_B", Section(main, 2).Name);
+                Assert.EndsWith("_B", Ui.Section(main, 2).Name);
             });
         }
 

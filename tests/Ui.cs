@@ -115,6 +115,12 @@ namespace Alnelin.Tests
 
         public static bool HasText(Control root, string text) => All(root).Any(c => c.Text == text);
 
+        /// <summary>
+        /// 主窗口的第 i 个乐段面板和它的乐器开关
+        /// </summary>
+        public static Control Section(Form main, int i) => Find<AntdUI.In.FlowLayoutPanel>(main, "Flowpanel_Main").Controls[i];
+        public static List<AntdUI.Segmented> Switches(Form main, int i) => Section(main, i).Controls[1].Controls[1].Controls.Cast<AntdUI.Segmented>().ToList();
+
         public static T Find<T>(Control root, string name) where T : Control => (T)root.Controls.Find(name, true)[0];
 
         /// <summary>
