@@ -38,6 +38,13 @@ namespace Alnelin.Tests
             });
         }
 
+        // 登录字段的编码：AES-128 ECB（密钥补 0 到 16 字节）、PKCS7、十六进制大写
+        [Fact]
+        public void Login_fields_are_encoded_with_aes()
+        {
+            Assert.Equal("088C4513298B48D1C8FDAA0248E54EA7", Alnelin.Common.AESHelper.Encrypt_None("me@example.com", "AlneLinE"));
+        }
+
         // J3：有更新版本且 old 为 0 时显示更新提示并退出
         [Fact]
         public void A_newer_required_version_shows_the_notice_and_exits()
