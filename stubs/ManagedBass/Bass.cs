@@ -69,7 +69,6 @@ namespace ManagedBass
         const string DeviceName = "Stand-in sound card (no output)";
         static int nextHandle = 1;
         internal static readonly Dictionary<int, Channel> Channels = new Dictionary<int, Channel>();
-        public static int CurrentDevice { get; private set; } = -1;
 
         internal static int Add(Channel channel)
         {
@@ -82,9 +81,7 @@ namespace ManagedBass
 
         public static bool Init(int Device = -1, int Frequency = 44100, DeviceInitFlags Flags = DeviceInitFlags.Default)
         {
-            if (Device != -1 && Device != 0) return false;
-            CurrentDevice = 0;
-            return true;
+            return Device == -1 || Device == 0;
         }
 
         public static bool GetDeviceInfo(int Device, out DeviceInfo Info)

@@ -10,7 +10,6 @@ namespace Microsoft.Web.WebView2.Core
 {
     public class CoreWebView2NavigationCompletedEventArgs : EventArgs
     {
-        public bool IsSuccess { get; set; }
     }
 }
 
@@ -33,7 +32,7 @@ namespace Microsoft.Web.WebView2.WinForms
             {
                 source = value;
                 Invalidate();
-                NavigationCompleted?.Invoke(this, new Core.CoreWebView2NavigationCompletedEventArgs { IsSuccess = false });
+                NavigationCompleted?.Invoke(this, new Core.CoreWebView2NavigationCompletedEventArgs());
             }
         }
         public void BeginInit() { }
