@@ -32,9 +32,9 @@ namespace AntdUI
         public new void Add(MenuItem item)
         {
             item.PARENTITEM = parent;
+            item.Sub.Owner = Owner;
             base.Add(item);
-            Menu owner = Owner ?? parent?.Sub.Owner;
-            owner?.Relayout();
+            Owner?.Relayout();
         }
     }
 

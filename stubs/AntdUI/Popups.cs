@@ -134,7 +134,7 @@ namespace AntdUI
         static void show(Form form, string text, Color color)
         {
             if (form == null || form.IsDisposed) return;
-            var note = new Label { Name = "antd_message", Text = text, AutoSize = true, BackColor = Color.White, ForeColor = color, BorderStyle = BorderStyle.FixedSingle, Padding = new Padding(8) };
+            var note = new Label { Name = "antd_message", Text = text, AutoSize = true, BackColor = Color.White, ForeColor = color, BorderStyle = BorderStyle.FixedSingle, Padding = new Padding(8), UseCompatibleTextRendering = true };
             form.Controls.Add(note);
             note.Location = new Point((form.ClientSize.Width - note.PreferredWidth) / 2, 8);
             note.BringToFront();
