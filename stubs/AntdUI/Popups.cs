@@ -126,9 +126,9 @@ namespace AntdUI
 
     public static class Message
     {
-        public static void success(Form form, string text) => show(form, text, Color.FromArgb(82, 196, 26));
-        public static void error(Form form, string text) => show(form, text, Color.FromArgb(255, 77, 79));
-        public static void warn(Form form, string text) => show(form, text, Color.FromArgb(250, 173, 20));
+        public static void success(Form form, string text) => show(form, text, Colors.Of(TTypeMini.Success));
+        public static void error(Form form, string text) => show(form, text, Colors.Of(TTypeMini.Error));
+        public static void warn(Form form, string text) => show(form, text, Colors.Of(TTypeMini.Warn));
 
         // 提示条：显示在窗体顶部中间，三秒后自行消失
         static void show(Form form, string text, Color color)
