@@ -142,6 +142,11 @@ namespace Alnelin.Main
                     {
                         string content = await response.Content.ReadAsStringAsync();
                         WeChatAccessToken token = JsonConvert.DeserializeObject<WeChatAccessToken>(content);
+                        if (string.IsNullOrEmpty(token.openid))
+                        {
+                            Common.login_Erro(this);
+                            return;
+                        }
                         #region r入库
                         string email_url = AESHelper.Decrypt(ConfigurationManager.AppSettings["WX_Url"].ToString(), xh_key);
                         StringBuilder data = new StringBuilder();

@@ -208,7 +208,7 @@ namespace Alnelin.Main
             this.Radio_jiepai_3.Text = "3";
             this.Radio_jiepai_3.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.Radio_jiepai_3.UseVisualStyleBackColor = true;
-            this.Radio_jiepai_3.MouseCaptureChanged += new System.EventHandler(this.radioButton_Jiepai_Click);
+            this.Radio_jiepai_3.Click += new System.EventHandler(this.radioButton_Jiepai_Click);
             // 
             // Radio_jiepai_2
             // 
@@ -225,7 +225,7 @@ namespace Alnelin.Main
             this.Radio_jiepai_2.Text = "2";
             this.Radio_jiepai_2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.Radio_jiepai_2.UseVisualStyleBackColor = true;
-            this.Radio_jiepai_2.MouseCaptureChanged += new System.EventHandler(this.radioButton_Jiepai_Click);
+            this.Radio_jiepai_2.Click += new System.EventHandler(this.radioButton_Jiepai_Click);
             // 
             // Drop_diaoshi
             // 

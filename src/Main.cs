@@ -105,6 +105,9 @@ namespace Alnelin.Main
             btn_daochu.MouseDown += Btn_MouseDown;
             btn_daochu.MouseMove += Btn_MouseMove;
             btn_daochu.MouseUp += Btn_MouseUp;
+            // 停顿 2 秒后清空点按记录，重新计算 BPM
+            resetTimer.Interval = 2000;
+            resetTimer.Tick += (s, ev) => { resetTimer.Stop(); tapTimes.Clear(); };
             btn_shengcheng.Visible = false;
         }
         private void init_reduce_Day_shengcheng_num()
@@ -597,10 +600,11 @@ namespace Alnelin.Main
                     if (Common.get_auth(global_data.user_info.gid, "WAV_OUT"))
                         new BLL.BASS_BLL().ConvertMidiToWav(midi_filename, wav_file, Application.StartupPath + sf_file);
 
+                    MessageBox.Show(global_data.Lang[Lang]["Message_file_shengcheng_ok"] + " ：" + temp_path, global_data.Lang[Lang]["Message_title_info"], MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    Common.OpenFolderInExplorer(temp_path);
                 }
-
-                MessageBox.Show(global_data.Lang[Lang]["Message_file_shengcheng_ok"] + " ：" + temp_path, global_data.Lang[Lang]["Message_title_info"], MessageBoxButtons.OK, MessageBoxIcon.Information);
-                Common.OpenFolderInExplorer(temp_path);
+                else
+                    MessageBox.Show(global_data.Lang[Lang]["Message_file_shengcheng_erro"], global_data.Lang[Lang]["Message_title_erro"], MessageBoxButtons.OK, MessageBoxIcon.Error);
 
             }
             catch (Exception ex)
@@ -814,7 +818,7 @@ namespace Alnelin.Main
                 for (int i = 0; i < yueduans.Length; i++)
                 {
                     yueduan yueDuan= fengge_model.Yueduan.Where(a => a.Name == yueduans[i].ToString()).ToList()[0];
-                    yueDuan.Yue_qi= Yueduan_infos[i].Yueqi;
+                    yueDuan = new yueduan { Name = yueDuan.Name, Yue_qi = Yueduan_infos[i].Yueqi };
                     add_yueduan(i, yueduans[i].ToString(), yueDuan,Yueduan_infos[i].level);
                 }
                 set_txt_levels(txt_jishu_globa.Text, Flowpanel_Main.Controls[Flowpanel_Main.Controls.Count - 1]);
@@ -1435,6 +1439,7 @@ namespace Alnelin.Main
                 }
             }
             //load 乐段按钮
+            foreach (System.Windows.Forms.Control c in fPanel_yueduans.Controls.Cast<System.Windows.Forms.Control>().ToList()) c.Dispose();
             fPanel_yueduans.Controls.Clear();
             int num = 1;
             foreach (yueduan item in fengge_Model.Yueduan)
@@ -1461,6 +1466,7 @@ namespace Alnelin.Main
                 num++;
             }
             //load 乐段
+            foreach (System.Windows.Forms.Control c in Flowpanel_Main.Controls.Cast<System.Windows.Forms.Control>().ToList()) c.Dispose();
             Flowpanel_Main.Controls.Clear();
             Pannel_add_fengge(0);
             //load levels
@@ -1779,8 +1785,7 @@ namespace Alnelin.Main
                 {
                     if (item.Key.ToString() == ConfigurationManager.AppSettings["audio_device"].ToString())
                     {
-                        if (Lang == "cn")
-                            dropdown_shengkadisable.Text = item.Value;
+                        dropdown_shengkadisable.Text = item.Value;
                     }
                 }
             }
@@ -1930,7 +1935,7 @@ namespace Alnelin.Main
         {
             if (menus_sf_youji == 0)
             {
-                var sf = global_data.list_sf.FirstOrDefault(a => a.cn_name == e.Value.ToString());
+                var sf = global_data.list_sf.FirstOrDefault(a => (Lang == "en" ? a.en_name : a.cn_name) == e.Value.ToString());
                 if (sf.sf_type == 0)
                 {
                     menus_sf_youji = 1;
@@ -2376,6 +2381,7 @@ namespace Alnelin.Main
                         }
                         if (Day_shengcheng_num_auth())
                         {
+                            isDragging = false;
                             return;
                         }
                         shengchengmid();

@@ -89,6 +89,10 @@ namespace Alnelin.Tests
                 Assert.All(Ui.Switches(main, 0), s => Assert.Equal(2, s.SelectIndex));
                 Assert.Equal("6", Slots(main, 0)[0].Text);
                 Assert.Equal("4", Slots(main, 1)[4].Text);
+
+                // 我的风格不改动风格本身：再选风格时乐器恢复风格的默认选择
+                menu.Select(menu.Items[0], true);
+                Assert.All(Ui.Switches(main, 0), s => Assert.Equal(1, s.SelectIndex));
             });
         }
 

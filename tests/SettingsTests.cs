@@ -3,10 +3,13 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Alnelin.Main.lib;
+using Alnelin.Model;
 using Xunit;
 
 namespace Alnelin.Tests
 {
+    using Common = Alnelin.Main.lib.Common;
+
     public class SettingsTests : UiTest
     {
         static void Drop(Control menu, string file) =>
@@ -61,6 +64,25 @@ namespace Alnelin.Tests
                 Ui.ClickIn("English");
                 Assert.True(restart);
                 Assert.Equal("en", ConfigurationManager.AppSettings["Lang"]);
+            });
+        }
+
+        // 英文界面：右键英文名与中文名不同的内置音源，不提供删除
+        [Fact]
+        public void English_right_click_on_a_built_in_sound_font()
+        {
+            Ui.Run(() =>
+            {
+                global_data.list_sf.Add(new Sf_model { Id = "2", cn_name = "内置", en_name = "Built-in", sf_file = "\\fluidsynth\\sf2\\TimGM6mb.sf2", sf_type = 0 });
+                Common.save_config_AppSettings("Lang", "en");
+                var main = Ui.OpenMain("2");
+                Ui.Find<AntdUI.Button>(main, "btn_setting").PerformClick();
+                var drawer = Application.OpenForms.Cast<Form>().Last(f => Ui.HasText(f, "Language"));
+                var menu = Ui.All(drawer).OfType<AntdUI.Menu>().Single();
+                Ui.RightClick(menu);
+                menu.Select(menu.Items.Last(), true);
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => Ui.HasText(f, "Delete"));
+                Assert.Equal(2, global_data.list_sf.Count);
             });
         }
     }
