@@ -12,7 +12,6 @@ namespace Alnelin.Tests
 {
     public class EngineTests : UiTest
     {
-
         static List<NoteOnEvent> Notes(MidiFile midi, int program) =>
             Enumerable.Range(0, midi.Tracks).Select(t => midi.Events[t])
                 .First(t => t.OfType<PatchChangeEvent>().Any(p => p.Patch == program && p.Channel != 10))
