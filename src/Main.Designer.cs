@@ -36,8 +36,8 @@ namespace Alnelin.Main
         private AntdUI.Menu menu_jishus;
         private AntdUI.Dropdown Dropdown_sf;
         private AntdUI.Button btn_suoding;
-        private AntdUI.Button button4;
-        private AntdUI.Button button5;
+        private AntdUI.Button btn_suoding_tempo;
+        private AntdUI.Button btn_suoding_sf;
         private AntdUI.Label labl_username;
         private AntdUI.Panel panel_main;
         private AntdUI.FlowPanel fPanel_yueduans;
@@ -98,9 +98,9 @@ namespace Alnelin.Main
             this.Dropdown_sf = new AntdUI.Dropdown();
             this.panel_main = new AntdUI.Panel();
             this.fPanel_yueduans = new AntdUI.FlowPanel();
-            this.button4 = new AntdUI.Button();
+            this.btn_suoding_tempo = new AntdUI.Button();
             this.btn_play_global = new AntdUI.Button();
-            this.button5 = new AntdUI.Button();
+            this.btn_suoding_sf = new AntdUI.Button();
             this.btn_suoding = new AntdUI.Button();
             this.btn_level_save = new AntdUI.Button();
             this.btn_jiepaiqi = new AntdUI.Button();
@@ -491,16 +491,16 @@ namespace Alnelin.Main
             this.fPanel_yueduans.TabIndex = 57;
             this.fPanel_yueduans.Text = "flowPanel1";
             // 
-            // button4
+            // btn_suoding_tempo
             // 
-            this.button4.Icon = global::Alnelin.Main.Properties.Resources.suoding;
-            this.button4.IconRatio = 1.1F;
-            this.button4.Location = new System.Drawing.Point(975, 47);
-            this.button4.Name = "button4";
-            this.button4.Size = new System.Drawing.Size(34, 33);
-            this.button4.TabIndex = 54;
-            this.button4.Tag = "2";
-            this.button4.Click += new System.EventHandler(this.btn_suoding_Click);
+            this.btn_suoding_tempo.Icon = global::Alnelin.Main.Properties.Resources.suoding;
+            this.btn_suoding_tempo.IconRatio = 1.1F;
+            this.btn_suoding_tempo.Location = new System.Drawing.Point(975, 47);
+            this.btn_suoding_tempo.Name = "btn_suoding_tempo";
+            this.btn_suoding_tempo.Size = new System.Drawing.Size(34, 33);
+            this.btn_suoding_tempo.TabIndex = 54;
+            this.btn_suoding_tempo.Tag = "2";
+            this.btn_suoding_tempo.Click += new System.EventHandler(this.btn_suoding_Click);
             // 
             // btn_play_global
             // 
@@ -512,16 +512,16 @@ namespace Alnelin.Main
             this.btn_play_global.TabIndex = 42;
             this.btn_play_global.Click += new System.EventHandler(this.btn_play_global_Click);
             // 
-            // button5
+            // btn_suoding_sf
             // 
-            this.button5.Icon = global::Alnelin.Main.Properties.Resources.suoding;
-            this.button5.IconRatio = 1.1F;
-            this.button5.Location = new System.Drawing.Point(975, 88);
-            this.button5.Name = "button5";
-            this.button5.Size = new System.Drawing.Size(34, 33);
-            this.button5.TabIndex = 55;
-            this.button5.Tag = "3";
-            this.button5.Click += new System.EventHandler(this.btn_suoding_Click);
+            this.btn_suoding_sf.Icon = global::Alnelin.Main.Properties.Resources.suoding;
+            this.btn_suoding_sf.IconRatio = 1.1F;
+            this.btn_suoding_sf.Location = new System.Drawing.Point(975, 88);
+            this.btn_suoding_sf.Name = "btn_suoding_sf";
+            this.btn_suoding_sf.Size = new System.Drawing.Size(34, 33);
+            this.btn_suoding_sf.TabIndex = 55;
+            this.btn_suoding_sf.Tag = "3";
+            this.btn_suoding_sf.Click += new System.EventHandler(this.btn_suoding_Click);
             // 
             // btn_suoding
             // 
@@ -575,10 +575,10 @@ namespace Alnelin.Main
             this.Controls.Add(this.label_day_cs);
             this.Controls.Add(this.fPanel_yueduans);
             this.Controls.Add(this.lbl_Copyright);
-            this.Controls.Add(this.button4);
+            this.Controls.Add(this.btn_suoding_tempo);
             this.Controls.Add(this.btn_play_global);
             this.Controls.Add(this.panel_main);
-            this.Controls.Add(this.button5);
+            this.Controls.Add(this.btn_suoding_sf);
             this.Controls.Add(this.btn_suoding);
             this.Controls.Add(this.Dropdown_sf);
             this.Controls.Add(this.btn_shengcheng);

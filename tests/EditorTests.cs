@@ -127,7 +127,7 @@ namespace Alnelin.Tests
 
                 var tempo = Ui.Find<AntdUI.InputNumber>(main, "num_tempo");
                 tempo.Value = 140;
-                Ui.Find<AntdUI.Button>(main, "button4").PerformClick();
+                Ui.Find<AntdUI.Button>(main, "btn_suoding_tempo").PerformClick();
                 Ui.Find<AntdUI.Button>(main, "btn_suoding").PerformClick();
                 var menu = Ui.Find<AntdUI.Menu>(main, "menu_fengge");
                 menu.Select(menu.Items[1], true);
@@ -135,7 +135,7 @@ namespace Alnelin.Tests
                 Assert.Equal("D", key.Text);
                 Assert.Equal("AAB", Ui.Find<AntdUI.Input>(main, "Lable_Yueduan").Text);
 
-                Ui.Find<AntdUI.Button>(main, "button4").PerformClick();
+                Ui.Find<AntdUI.Button>(main, "btn_suoding_tempo").PerformClick();
                 var tap = Ui.Find<AntdUI.Button>(main, "btn_jiepaiqi");
                 for (int i = 0; i < 3; i++)
                 {
