@@ -148,10 +148,10 @@ namespace Alnelin.Main
                             return;
                         }
                         #region r入库
-                        string email_url = AESHelper.Decrypt(ConfigurationManager.AppSettings["WX_Url"].ToString(), xh_key);
+                        string wx_url = AESHelper.Decrypt(ConfigurationManager.AppSettings["WX_Url"].ToString(), xh_key);
                         StringBuilder data = new StringBuilder();
                         data.AppendFormat("username={0}&", AESHelper.Encrypt_None("微信用户" + token.openid, "AlneLinW"));
-                        string get_data = Common.Post(email_url, data.ToString());
+                        string get_data = Common.Post(wx_url, data.ToString());
                         Message message = new Message();
                         message = JsonConvert.DeserializeObject<Message>(get_data);
                         if (message.code == 1)

@@ -491,15 +491,15 @@ namespace Alnelin.Main
         private void shengchengmid()
         {
             string output_folder = output_folder_str;
-            int fengge_id = Convert.ToInt32(Drop_diaoxing.Tag);
+            int diaoxing_id = Convert.ToInt32(Drop_diaoxing.Tag);
             int diaoshi_id = Convert.ToInt32(Drop_diaoshi.Tag);
             int tempo_value= Convert.ToInt32(num_tempo.Value);
 
             var leves= get_leves();
             var yueqi = get_yueqis();
             string midi_file_path = string.Format("{0}\\{1}", Application.StartupPath, ConfigurationManager.AppSettings["midi_file"].ToString());
-            var output_Dictionary = bianqu.Shengcheng_Midi(diaoshi_id, fengge_id, leves, yueqi, midi_file_path, output_folder, tempo_value, Lable_Yueduan.Text.ToString());
-            midi_filename = output_Dictionary;
+            var output_file = bianqu.Shengcheng_Midi(diaoshi_id, diaoxing_id, leves, yueqi, midi_file_path, output_folder, tempo_value, Lable_Yueduan.Text.ToString());
+            midi_filename = output_file;
         }
 
         private Dictionary<string, List<yue_qi>> get_yueqis()
@@ -528,11 +528,11 @@ namespace Alnelin.Main
                 List<yue_qi> list_tempyueqi=new List<yue_qi>();
                 list_tempyueqi = fengge_Model.Yueduan.Where(a=>a.Name== yueduan_name[yueduan_name.Length-1].ToString()).ToList()[0].Yue_qi;
 
-                var labl_2 = item.Controls[1].Controls[1];
+                var panel_yueqi = item.Controls[1].Controls[1];
                
-                for (int i = 0; i < labl_2.Controls.Count; i++)
+                for (int i = 0; i < panel_yueqi.Controls.Count; i++)
                 {
-                    var s = labl_2.Controls[i] as AntdUI.Segmented;
+                    var s = panel_yueqi.Controls[i] as AntdUI.Segmented;
                     list_tempyueqi[i].Select_vlaue = s.SelectIndex;
                 }
                 yueqi_dic.Add(key.ToString(), list_tempyueqi);
@@ -798,8 +798,8 @@ namespace Alnelin.Main
 
         public void Pannel_add_fengge(int num)
         {
-            int flowpanelWidth = Flowpanel_Main.Height-20;
-            int totalHeight = Flowpanel_Main.Width-10;
+            int flowpanelHeight = Flowpanel_Main.Height-20;
+            int totalWidth = Flowpanel_Main.Width-10;
 
             Fengge_model fengge_model = new Fengge_model();
             if (menu_fengge.Tag.ToString().Contains(":"))
@@ -850,13 +850,13 @@ namespace Alnelin.Main
         }
         private void add_yueduan(int sort, string yueduan, yueduan yueDuan, string levels="")
         {
-            int flowpanelWidth = Flowpanel_Main.Height - 18;
-            int totalHeight = Flowpanel_Main.Width-10 ;
+            int flowpanelHeight = Flowpanel_Main.Height - 18;
+            int totalWidth = Flowpanel_Main.Width-10 ;
             List<yue_qi> list_yueqi = yueDuan.Yue_qi;
             AntdUI.Panel panel_item = new AntdUI.Panel();
             panel_item.Name = string.Format("yueduan_pannel_{0}_{1}", sort, yueduan);
-            panel_item.Height = flowpanelWidth / 4 + 5;
-            panel_item.Width = totalHeight;
+            panel_item.Height = flowpanelHeight / 4 + 5;
+            panel_item.Width = totalWidth;
             panel_item.Back = System.Drawing.Color.WhiteSmoke;
             panel_item.BackColor = SystemColors.AppWorkspace;
             panel_item.Radius = 6;
@@ -868,24 +868,24 @@ namespace Alnelin.Main
         }
         private System.Windows.Forms.Control add_yueduan_info(int sort,string yueduan, List<yue_qi> list_yueqi, Point p,string levels = "")
         {
-            int flowpanelWidth = Flowpanel_Main.Height - 30;
-            int totalHeight = Flowpanel_Main.Width-40;
+            int flowpanelHeight = Flowpanel_Main.Height - 30;
+            int totalWidth = Flowpanel_Main.Width-40;
             System.Windows.Forms.FlowLayoutPanel panel_list = new System.Windows.Forms.FlowLayoutPanel();
             panel_list.BackColor = Color.Transparent;
             p.X = p.X + 40;
             panel_list.Location =  p;
-            panel_list.Height = flowpanelWidth / 4 +30;
-            panel_list.Width = totalHeight-40;
+            panel_list.Height = flowpanelHeight / 4 +30;
+            panel_list.Width = totalWidth-40;
             panel_list.Controls.Add(add_yueduan_jishu(sort, yueduan,list_yueqi,levels));
             panel_list.Controls.Add(add_yueduan_yueqi(sort,yueduan,list_yueqi));
             return panel_list;
         }
         private System.Windows.Forms.Control add_yueduan_yueqi(int sort, string yueduan, List<yue_qi> list_yueqi)
         {
-            int flowpanelWidth = Flowpanel_Main.Height-60;
-            int totalHeight = Flowpanel_Main.Width-40;
+            int flowpanelHeight = Flowpanel_Main.Height-60;
+            int totalWidth = Flowpanel_Main.Width-40;
             System.Windows.Forms.FlowLayoutPanel panel_yueqi = new System.Windows.Forms.FlowLayoutPanel();
-            panel_yueqi.Width = totalHeight - 270;
+            panel_yueqi.Width = totalWidth - 270;
             panel_yueqi.Padding=new System.Windows.Forms.Padding(0);
             panel_yueqi.Margin= new System.Windows.Forms.Padding(0);
             panel_yueqi.FlowDirection = System.Windows.Forms.FlowDirection.LeftToRight;
@@ -1085,15 +1085,15 @@ namespace Alnelin.Main
         }
         private System.Windows.Forms.Control add_yueduan_left(int sort,string yueduan)
         {
-            int flowpanelWidth = Flowpanel_Main.Height - 20;
-            int totalHeight = Flowpanel_Main.Width-30;
+            int flowpanelHeight = Flowpanel_Main.Height - 20;
+            int totalWidth = Flowpanel_Main.Width-30;
             int panel_in_width = 34;
 
             int btn_in_height = 31;
             System.Windows.Forms.FlowLayoutPanel panel_left = new System.Windows.Forms.FlowLayoutPanel();
             panel_left.BackColor = Color.Transparent;
             panel_left.Location = new System.Drawing.Point(0, 0);
-            panel_left.Height = flowpanelWidth / 4;
+            panel_left.Height = flowpanelHeight / 4;
             panel_left.Width = 40;
             AntdUI.Button btn_menus = new AntdUI.Button();
             btn_menus.Margin = new System.Windows.Forms.Padding(3, btn_in_height + 10, 0, 0);
@@ -1267,7 +1267,7 @@ namespace Alnelin.Main
 
         private string shengcheng_dange_mid(AntdUI.Button btn, AntdUI.Panel pannel, string[] strs)
         {
-            int fengge_id = Convert.ToInt32(Drop_diaoxing.Tag);
+            int diaoxing_id = Convert.ToInt32(Drop_diaoxing.Tag);
             int diaoshi_id = Convert.ToInt32(Drop_diaoshi.Tag);
             int tempo_value = Convert.ToInt32(num_tempo.Value);
             //leve
@@ -1313,11 +1313,11 @@ namespace Alnelin.Main
             List<yue_qi> list_tempyueqi = new List<yue_qi>();
             list_tempyueqi = fengge_Model.Yueduan.Where(a => a.Name == yueduan_name[yueduan_name.Length - 1].ToString()).ToList()[0].Yue_qi;
 
-            var labl_2 = pannel.Controls[1].Controls[1];
+            var panel_yueqi = pannel.Controls[1].Controls[1];
 
-            for (int i = 0; i < labl_2.Controls.Count; i++)
+            for (int i = 0; i < panel_yueqi.Controls.Count; i++)
             {
-                var s = labl_2.Controls[i] as AntdUI.Segmented;
+                var s = panel_yueqi.Controls[i] as AntdUI.Segmented;
                 list_tempyueqi[i].Select_vlaue = s.SelectIndex;
             }
             yueqi.Add(strs[2], list_tempyueqi);
@@ -1325,8 +1325,8 @@ namespace Alnelin.Main
             string midi_file_path = string.Format("{0}\\{1}", Application.StartupPath, ConfigurationManager.AppSettings["midi_file"].ToString());
             string output_folder= string.Format("{0}\\{1}", Application.StartupPath, ConfigurationManager.AppSettings["Cache"].ToString());
             string Alias = pannel.Controls[0].Controls[3].Text;
-            var output_Dictionary = bianqu.Shengcheng_Midi(diaoshi_id, fengge_id, leves, yueqi, midi_file_path, output_folder, tempo_value, Alias);
-            return output_Dictionary;
+            var output_file = bianqu.Shengcheng_Midi(diaoshi_id, diaoxing_id, leves, yueqi, midi_file_path, output_folder, tempo_value, Alias);
+            return output_file;
         }
         private int get_btn_type(int num)
         {
@@ -1479,7 +1479,7 @@ namespace Alnelin.Main
         private void btn_suoding_Click(object sender, EventArgs e)
         {
             AntdUI.Button btn = (AntdUI.Button)sender;
-            int okk = 0;
+            int enabled = 0;
             switch (btn.Tag.ToString())
             {
                 case "1":
@@ -1487,13 +1487,13 @@ namespace Alnelin.Main
                     {
                         Drop_diaoshi.Enabled = false;
                         Drop_diaoxing.Enabled = false;
-                        okk = 0;
+                        enabled = 0;
                     }
                     else
                     {
                         Drop_diaoshi.Enabled = true;
                         Drop_diaoxing.Enabled = true;
-                        okk = 1;
+                        enabled = 1;
                     }
                     break;
 
@@ -1501,12 +1501,12 @@ namespace Alnelin.Main
                     if (num_tempo.Enabled)
                     {
                         num_tempo.Enabled = false;
-                        okk = 0;
+                        enabled = 0;
                     }
                     else
                     {
                         num_tempo.Enabled = true;
-                        okk = 1;
+                        enabled = 1;
                     }
                     break;
 
@@ -1514,16 +1514,16 @@ namespace Alnelin.Main
                     if (Dropdown_sf.Enabled)
                     {
                         Dropdown_sf.Enabled = false;
-                        okk = 0;
+                        enabled = 0;
                     }
                     else
                     {
                         Dropdown_sf.Enabled = true;
-                        okk = 1;
+                        enabled = 1;
                     }
                     break;
             }
-            if (okk == 1)
+            if (enabled == 1)
                 btn.Icon = Resources.suoding;
             else
                 btn.Icon = Resources.jiesuo;
@@ -1763,34 +1763,34 @@ namespace Alnelin.Main
             labl_device.Size = new Size(100, 40);
             labl_device.Location = panel_device.Location;
             panel_device.Controls.Add(labl_device);
-            AntdUI.Dropdown dropdown_shengkadisable = new AntdUI.Dropdown();
-            dropdown_shengkadisable.Type = AntdUI.TTypeMini.Primary;
-            dropdown_shengkadisable.ShowArrow = true;
-            dropdown_shengkadisable.Size = new Size(250, 40);
-            dropdown_shengkadisable.Location = new Point(panel_device.Location.X, panel_device.Location.Y + 40);
+            AntdUI.Dropdown dropdown_shengka = new AntdUI.Dropdown();
+            dropdown_shengka.Type = AntdUI.TTypeMini.Primary;
+            dropdown_shengka.ShowArrow = true;
+            dropdown_shengka.Size = new Size(250, 40);
+            dropdown_shengka.Location = new Point(panel_device.Location.X, panel_device.Location.Y + 40);
             if (!ConfigurationManager.AppSettings.AllKeys.Contains("audio_device"))
             {
                 if (Lang == "cn")
-                    dropdown_shengkadisable.Text = "默认设备";
+                    dropdown_shengka.Text = "默认设备";
                 if (Lang == "en")
-                    dropdown_shengkadisable.Text = "Default";
+                    dropdown_shengka.Text = "Default";
             }
-            dropdown_shengkadisable.SelectedValueChanged += Dropdown_sk_SelectedValueChanged;
+            dropdown_shengka.SelectedValueChanged += Dropdown_sk_SelectedValueChanged;
             var dic_divice = new BLL.BASS_BLL().GetDeviceInfo();
             foreach (var item in dic_divice )
             {
                 AntdUI.SelectItem selectItem_=new AntdUI.SelectItem(item.Value, item.Key);
-                dropdown_shengkadisable.Items.Add(selectItem_);
+                dropdown_shengka.Items.Add(selectItem_);
                 if (ConfigurationManager.AppSettings.AllKeys.Contains("audio_device"))
                 {
                     if (item.Key.ToString() == ConfigurationManager.AppSettings["audio_device"].ToString())
                     {
-                        dropdown_shengkadisable.Text = item.Value;
+                        dropdown_shengka.Text = item.Value;
                     }
                 }
             }
 
-            panel_device.Controls.Add(dropdown_shengkadisable);
+            panel_device.Controls.Add(dropdown_shengka);
             flowLayoutPanel.Controls.Add(panel_device);
 
             AntdUI.Panel panel_settting_output = new AntdUI.Panel();//default output .mid directory
@@ -1871,7 +1871,7 @@ namespace Alnelin.Main
             bnt_git.Size = new Size(180, 40);
             bnt_git.TextAlign = ContentAlignment.MiddleCenter;
             bnt_git.Location = new Point(panel_sf.Location.X + 100, panel_sf.Location.Y);
-            bnt_git.Click += Btnn_Click;
+            bnt_git.Click += Btn_xiazai_sf_Click;
             panel_sf.Controls.Add(bnt_git);
             AntdUI.Menu menu_sf = new AntdUI.Menu();;
             if (Lang == "cn")
@@ -1994,7 +1994,7 @@ namespace Alnelin.Main
             Common.get_xukeshuoming(this);
         }
 
-        private void Btnn_Click(object sender, EventArgs e)
+        private void Btn_xiazai_sf_Click(object sender, EventArgs e)
         {
             Process.Start("https://musical-artifacts.com");
         }
@@ -2293,11 +2293,11 @@ namespace Alnelin.Main
                 double interval =  60000d / (tempo * tick_value);
                 timer_play_global.Interval = Math.Max(1, (int)interval);
                 var total_time = bASS_BLL.total_second;
-                long very_time= (total_time) / list.Count;
+                long cell_time= (total_time) / list.Count;
                 int labl_num = 0;
                 timer_play_global.Tick += (sender1, e1) =>
                 {
-                    labl_num = Convert.ToInt32(bASS_BLL.cur_second / very_time);
+                    labl_num = Convert.ToInt32(bASS_BLL.cur_second / cell_time);
                     if (labl_num < list.Count)
                     {
                         if (labl_num == 0)
@@ -2437,7 +2437,7 @@ namespace Alnelin.Main
                             if (btn.SelectIndex > 0)
                             {
                                 var midi_tem = yueque.Midi_file[btn.SelectIndex - 1];
-                                int fengge_id = Convert.ToInt32(Drop_diaoxing.Tag);
+                                int diaoxing_id = Convert.ToInt32(Drop_diaoxing.Tag);
                                 int diaoshi_id = Convert.ToInt32(Drop_diaoshi.Tag);
                                 int tempo_value = Convert.ToInt32(num_tempo.Value);
                                 List<Jishu_model> yueduan_jishus = new List<Jishu_model>();
@@ -2468,7 +2468,7 @@ namespace Alnelin.Main
                                 {
                                     temp_yueqi_type= Data.dic_yueqi_en[yueque.Id];
                                 }
-                                var files= bianqu.get_yueqi_midifile(midi_tem, midi_file_path, diaoshi_id, fengge_id, yueduan_jishus, output_folder, temp_yueqi_type );
+                                var files= bianqu.get_yueqi_midifile(midi_tem, midi_file_path, diaoshi_id, diaoxing_id, yueduan_jishus, output_folder, temp_yueqi_type );
                                 DataObject fileDataObject = new DataObject(DataFormats.FileDrop, files.ToArray());
                                 DragDropEffects dragDropEffects = control.DoDragDrop(fileDataObject, DragDropEffects.Copy);
                             }
@@ -2535,13 +2535,13 @@ namespace Alnelin.Main
             Dictionary<string, string> filenames = new Dictionary<string, string>();
             var temp_path = string.Format("{0}\\{1}", Application.StartupPath, ConfigurationManager.AppSettings["Cache"].ToString());
 
-            int fengge_id = Convert.ToInt32(Drop_diaoxing.Tag);
+            int diaoxing_id = Convert.ToInt32(Drop_diaoxing.Tag);
             int diaoshi_id = Convert.ToInt32(Drop_diaoshi.Tag);
             int tempo_value = Convert.ToInt32(num_tempo.Value);
             var leves = get_leves();
             var yueqi = get_yueqis();
             string midi_file_path = string.Format("{0}\\{1}", Application.StartupPath, ConfigurationManager.AppSettings["midi_file"].ToString());
-            filenames= bianqu.Shengcheng_yg_Midi(diaoshi_id, fengge_id, leves, yueqi, midi_file_path, temp_path, tempo_value, Lable_Yueduan.Text.ToString());
+            filenames= bianqu.Shengcheng_yg_Midi(diaoshi_id, diaoxing_id, leves, yueqi, midi_file_path, temp_path, tempo_value, Lable_Yueduan.Text.ToString());
             return filenames;
         }
 
