@@ -68,8 +68,7 @@ namespace Alnelin.Main
             data.AppendFormat("username={0}&", AESHelper.Encrypt_None(email_address, "AlneLinE"));
             data.AppendFormat("pwd={0}", AESHelper.Encrypt_None(email_password, "AlneLinE"));
             string get_data = Common.Post(email_url, data.ToString());
-            Message message = new Message();
-            message = JsonConvert.DeserializeObject<Message>(get_data);
+            Message message = JsonConvert.DeserializeObject<Message>(get_data);
             if (message.code == 1)
             {
                 User_Info user = JsonConvert.DeserializeObject<User_Info>(JsonConvert.SerializeObject(message.data));
@@ -147,13 +146,12 @@ namespace Alnelin.Main
                             Common.login_Erro(this);
                             return;
                         }
-                        #region r入库
+                        #region 入库
                         string wx_url = AESHelper.Decrypt(ConfigurationManager.AppSettings["WX_Url"].ToString(), xh_key);
                         StringBuilder data = new StringBuilder();
                         data.AppendFormat("username={0}&", AESHelper.Encrypt_None("微信用户" + token.openid, "AlneLinW"));
                         string get_data = Common.Post(wx_url, data.ToString());
-                        Message message = new Message();
-                        message = JsonConvert.DeserializeObject<Message>(get_data);
+                        Message message = JsonConvert.DeserializeObject<Message>(get_data);
                         if (message.code == 1)
                         {
                             User_Info user = JsonConvert.DeserializeObject<User_Info>(JsonConvert.SerializeObject(message.data));
@@ -217,7 +215,6 @@ namespace Alnelin.Main
                 Uri uri = new Uri(e.Url.ToString());
                 var query = HttpUtility.ParseQueryString(uri.Query);
                 string code = query["code"];
-                string state = query["state"];
                 if (!string.IsNullOrEmpty(code))
                 {
                     GetAccessToken(code);
@@ -244,8 +241,7 @@ namespace Alnelin.Main
                     StringBuilder xh_data = new StringBuilder();
                     xh_data.AppendFormat("code={0}&", AESHelper.Encrypt_None("Alnelin_Version", "AlneLinW"));
                     string web_data = Common.Post(api_url, xh_data.ToString());
-                    Message message = new Message();
-                    message = JsonConvert.DeserializeObject<Message>(web_data);
+                    Message message = JsonConvert.DeserializeObject<Message>(web_data);
                     if (message.code == 1)
                     {
                         Version version = new Version(global_data.CurrentVersion);

@@ -263,7 +263,7 @@ namespace Alnelin.Main
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 av_headpic.Image = Resources.user_default;
             }
@@ -498,8 +498,7 @@ namespace Alnelin.Main
             var leves= get_leves();
             var yueqi = get_yueqis();
             string midi_file_path = string.Format("{0}\\{1}", Application.StartupPath, ConfigurationManager.AppSettings["midi_file"].ToString());
-            var output_file = bianqu.Shengcheng_Midi(diaoshi_id, diaoxing_id, leves, yueqi, midi_file_path, output_folder, tempo_value, Lable_Yueduan.Text.ToString());
-            midi_filename = output_file;
+            midi_filename = bianqu.Shengcheng_Midi(diaoshi_id, diaoxing_id, leves, yueqi, midi_file_path, output_folder, tempo_value, Lable_Yueduan.Text.ToString());
         }
 
         private Dictionary<string, List<yue_qi>> get_yueqis()
@@ -525,8 +524,7 @@ namespace Alnelin.Main
             {
                 Fengge_model fengge_Model= global_data.list_fengge.FirstOrDefault(a=>a.Id == fengGe_num).Clone();
                 var yueduan_name= item.Name.ToString().Split('_');
-                List<yue_qi> list_tempyueqi=new List<yue_qi>();
-                list_tempyueqi = fengge_Model.Yueduan.Where(a=>a.Name== yueduan_name[yueduan_name.Length-1].ToString()).ToList()[0].Yue_qi;
+                List<yue_qi> list_tempyueqi = fengge_Model.Yueduan.Where(a=>a.Name== yueduan_name[yueduan_name.Length-1].ToString()).ToList()[0].Yue_qi;
 
                 var panel_yueqi = item.Controls[1].Controls[1];
                
@@ -591,7 +589,6 @@ namespace Alnelin.Main
             string temp_path = output_yin_folder_str;
             try
             {
-                string temp_str = Application.StartupPath;
                 string wav_file = temp_path + "\\" + TextHelper.GenerateRandomString(10) + DateTime.Now.ToString("yyyyMMddHHmmss") + ".wav";
                 string mp3_file = temp_path + "\\" + TextHelper.GenerateRandomString(11) + DateTime.Now.ToString("yyyyMMddHHmmss") + ".mp3";
 
@@ -607,7 +604,7 @@ namespace Alnelin.Main
                     MessageBox.Show(global_data.Lang[Lang]["Message_file_shengcheng_erro"], global_data.Lang[Lang]["Message_title_erro"], MessageBoxButtons.OK, MessageBoxIcon.Error);
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 MessageBox.Show(global_data.Lang[Lang]["Message_file_shengcheng_erro"], global_data.Lang[Lang]["Message_title_erro"], MessageBoxButtons.OK, MessageBoxIcon.Error);
 
@@ -798,10 +795,7 @@ namespace Alnelin.Main
 
         public void Pannel_add_fengge(int num)
         {
-            int flowpanelHeight = Flowpanel_Main.Height-20;
-            int totalWidth = Flowpanel_Main.Width-10;
-
-            Fengge_model fengge_model = new Fengge_model();
+            Fengge_model fengge_model;
             if (menu_fengge.Tag.ToString().Contains(":"))
             {
                 string[] fengge_str = menu_fengge.Tag.ToString().Split(':');
@@ -882,7 +876,6 @@ namespace Alnelin.Main
         }
         private System.Windows.Forms.Control add_yueduan_yueqi(int sort, string yueduan, List<yue_qi> list_yueqi)
         {
-            int flowpanelHeight = Flowpanel_Main.Height-60;
             int totalWidth = Flowpanel_Main.Width-40;
             System.Windows.Forms.FlowLayoutPanel panel_yueqi = new System.Windows.Forms.FlowLayoutPanel();
             panel_yueqi.Width = totalWidth - 270;
@@ -899,9 +892,9 @@ namespace Alnelin.Main
         {
             AntdUI.Segmented segmented=new AntdUI.Segmented();
             segmented.Tag = yq;
-            segmented.MouseDown += Btn_MouseDown; ;
-            segmented.MouseMove += Btn_MouseMove; ;
-            segmented.MouseUp += Btn_MouseUp; ;
+            segmented.MouseDown += Btn_MouseDown;
+            segmented.MouseMove += Btn_MouseMove;
+            segmented.MouseUp += Btn_MouseUp;
             TooltipConfig config = new TooltipConfig();
             config.ArrowAlign = TAlign.Top;
             segmented.TooltipConfig=config;
@@ -968,7 +961,6 @@ namespace Alnelin.Main
         }
         private System.Windows.Forms.Control add_yueduan_jishu(int sort,string yueduan,List<yue_qi> list_yueqi, string levels = "")
         {
-            int totalHeight = panel_main.Height - 40;
             int totalWidth = panel_main.Width - 40;
 
             int jichu_one_height = 36;
@@ -1069,7 +1061,7 @@ namespace Alnelin.Main
             AntdUI.Input temp= sender as AntdUI.Input;
             if (temp.Text.Length > 0)
             {
-                char? value = temp.Text[0];
+                char value = temp.Text[0];
                 if (value < '1' || value > '7')
                 {
                     temp.Text = "";
@@ -1086,7 +1078,6 @@ namespace Alnelin.Main
         private System.Windows.Forms.Control add_yueduan_left(int sort,string yueduan)
         {
             int flowpanelHeight = Flowpanel_Main.Height - 20;
-            int totalWidth = Flowpanel_Main.Width-30;
             int panel_in_width = 34;
 
             int btn_in_height = 31;
@@ -1310,8 +1301,7 @@ namespace Alnelin.Main
             }
             Fengge_model fengge_Model = global_data.list_fengge.FirstOrDefault(a => a.Id == fengGe_num).Clone();
             var yueduan_name = pannel.Name.ToString().Split('_');
-            List<yue_qi> list_tempyueqi = new List<yue_qi>();
-            list_tempyueqi = fengge_Model.Yueduan.Where(a => a.Name == yueduan_name[yueduan_name.Length - 1].ToString()).ToList()[0].Yue_qi;
+            List<yue_qi> list_tempyueqi = fengge_Model.Yueduan.Where(a => a.Name == yueduan_name[yueduan_name.Length - 1].ToString()).ToList()[0].Yue_qi;
 
             var panel_yueqi = pannel.Controls[1].Controls[1];
 
@@ -1325,13 +1315,11 @@ namespace Alnelin.Main
             string midi_file_path = string.Format("{0}\\{1}", Application.StartupPath, ConfigurationManager.AppSettings["midi_file"].ToString());
             string output_folder= string.Format("{0}\\{1}", Application.StartupPath, ConfigurationManager.AppSettings["Cache"].ToString());
             string Alias = pannel.Controls[0].Controls[3].Text;
-            var output_file = bianqu.Shengcheng_Midi(diaoshi_id, diaoxing_id, leves, yueqi, midi_file_path, output_folder, tempo_value, Alias);
-            return output_file;
+            return bianqu.Shengcheng_Midi(diaoshi_id, diaoxing_id, leves, yueqi, midi_file_path, output_folder, tempo_value, Alias);
         }
         private int get_btn_type(int num)
         {
-            int i = 0;
-            i=num % 5;
+            int i = num % 5;
             if (i > 0)
                 return i;
             else  return 3;
@@ -1354,7 +1342,7 @@ namespace Alnelin.Main
         private void menu_fengge_SelectChanged(object sender, MenuSelectEventArgs e)
         {
             menu_fengge.Tag =e.Value.Tag;
-            Fengge_model fengge_Model = new Fengge_model();
+            Fengge_model fengge_Model;
             //load data
             if (menu_fengge.Tag.ToString().Contains(":"))
             {
@@ -1448,7 +1436,6 @@ namespace Alnelin.Main
                 btn.Text = item.Name;
                 btn.Visible = true;
                 btn.Size = new Size(40, 40);
-                btn.Type = TTypeMini.Primary;
                 btn.Type = (AntdUI.TTypeMini)get_btn_type(num);
                 btn.Font = new System.Drawing.Font("Microsoft YaHei UI", 10.5f, System.Drawing.FontStyle.Bold);
                 btn.Click += btn_yueduan_add_Click;
@@ -1662,10 +1649,9 @@ namespace Alnelin.Main
                 fengge_num = Convert.ToInt32(menu_fengge.Tag);
             }
             temp_fengge_models[fengge_num-1].my_fengge.Add(my_Fengge);
-             var temp_menu = menu_fengge.Tag;
             Common.save_fengge(temp_fengge_models);
             var item2 = menu_fengge.GetSelectItem();
-            AntdUI.MenuItem parent_item = new AntdUI.MenuItem();
+            AntdUI.MenuItem parent_item;
             if (item2.PARENTITEM != null)
             {
                 parent_item = item2.PARENTITEM;
@@ -1873,7 +1859,7 @@ namespace Alnelin.Main
             bnt_git.Location = new Point(panel_sf.Location.X + 100, panel_sf.Location.Y);
             bnt_git.Click += Btn_xiazai_sf_Click;
             panel_sf.Controls.Add(bnt_git);
-            AntdUI.Menu menu_sf = new AntdUI.Menu();;
+            AntdUI.Menu menu_sf = new AntdUI.Menu();
             if (Lang == "cn")
                 tooltip.SetTip(menu_sf, "sf2音源拖至此实现入库");
             else
@@ -2036,11 +2022,7 @@ namespace Alnelin.Main
                     sf_Model.Id = (sfs.Max(m => Convert.ToInt32(m.Id)) + 1).ToString();
                     sfs.Add(sf_Model);
                     Common.save_sf(sfs);
-                    AntdUI.SelectItem selectItem;
-                     if (Lang == "cn")
-                        selectItem = new AntdUI.SelectItem(name, sf_Model.Id);
-                    else
-                        selectItem = new AntdUI.SelectItem(name, sf_Model.Id);
+                    AntdUI.SelectItem selectItem = new AntdUI.SelectItem(name, sf_Model.Id);
                     selectItem.Tag = sf_Model.Id;
                     Dropdown_sf.Items.Add(selectItem);
                     Common.Messgage_success(this,  name+"  "+global_data.Lang[Lang]["sf_uplode_ok"]);
@@ -2100,7 +2082,6 @@ namespace Alnelin.Main
                     string selectedPath = dialog.SelectedPath;
                     output_folder_str = selectedPath;
                     Common.save_config_AppSettings("output_folder", output_folder_str);
-                    AntdUI.Button btn = sender as AntdUI.Button;
                     Input_output.Text = selectedPath;
                 }
             }
@@ -2293,7 +2274,7 @@ namespace Alnelin.Main
                 double interval =  60000d / (tempo * tick_value);
                 timer_play_global.Interval = Math.Max(1, (int)interval);
                 var total_time = bASS_BLL.total_second;
-                long cell_time= (total_time) / list.Count;
+                long cell_time= total_time / list.Count;
                 int labl_num = 0;
                 timer_play_global.Tick += (sender1, e1) =>
                 {
@@ -2344,7 +2325,7 @@ namespace Alnelin.Main
                         DataObject fileDataObject = new DataObject(DataFormats.FileDrop, new[] { midi_filename });
 
                         // 执行拖放操作
-                        DragDropEffects dragDropEffects = control.DoDragDrop(fileDataObject, DragDropEffects.Copy);
+                        control.DoDragDrop(fileDataObject, DragDropEffects.Copy);
                     }else if (control.Name == btn_yg_daochu.Name)
                     {
                         if (!Common.get_auth(global_data.user_info.gid, "Yingui_OUT"))
@@ -2370,7 +2351,7 @@ namespace Alnelin.Main
                             }
                         }
                         DataObject fileDataObject = new DataObject(DataFormats.FileDrop, temp_filsname.ToArray());
-                        DragDropEffects dragDropEffects = control.DoDragDrop(fileDataObject, DragDropEffects.Copy);
+                        control.DoDragDrop(fileDataObject, DragDropEffects.Copy);
                     }else if (control.Name == btn_daochu.Name)
                     {
                         if (!Common.get_auth(global_data.user_info.gid, "Audio_OUT"))
@@ -2400,7 +2381,7 @@ namespace Alnelin.Main
                         }    
 
                         DataObject fileDataObject = new DataObject(DataFormats.FileDrop, temp_filsname.ToArray());
-                        DragDropEffects dragDropEffects = control.DoDragDrop(fileDataObject, DragDropEffects.Copy);
+                        control.DoDragDrop(fileDataObject, DragDropEffects.Copy);
                     }
                     else
                     {
@@ -2420,7 +2401,7 @@ namespace Alnelin.Main
                             var midi_file= shengcheng_dange_mid(btn, panel_yueduan, btn_names);
                                
                             DataObject fileDataObject = new DataObject(DataFormats.FileDrop, new[] { midi_file });
-                            DragDropEffects dragDropEffects = control.DoDragDrop(fileDataObject, DragDropEffects.Copy);
+                            control.DoDragDrop(fileDataObject, DragDropEffects.Copy);
                         }else if (sender is Segmented) 
                         {
                             if (!Common.get_auth(global_data.user_info.gid, "Dan_Yingui_OUT"))
@@ -2470,7 +2451,7 @@ namespace Alnelin.Main
                                 }
                                 var files= bianqu.get_yueqi_midifile(midi_tem, midi_file_path, diaoshi_id, diaoxing_id, yueduan_jishus, output_folder, temp_yueqi_type );
                                 DataObject fileDataObject = new DataObject(DataFormats.FileDrop, files.ToArray());
-                                DragDropEffects dragDropEffects = control.DoDragDrop(fileDataObject, DragDropEffects.Copy);
+                                control.DoDragDrop(fileDataObject, DragDropEffects.Copy);
                             }
                         }
                     }
@@ -2523,7 +2504,7 @@ namespace Alnelin.Main
                 }
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 MessageBox.Show(global_data.Lang[Lang]["Message_file_shengcheng_erro"], global_data.Lang[Lang]["Message_title_erro"], MessageBoxButtons.OK, MessageBoxIcon.Error);
 
@@ -2532,7 +2513,6 @@ namespace Alnelin.Main
         }
         private Dictionary<string, string> shengchengyin_mid()
         {
-            Dictionary<string, string> filenames = new Dictionary<string, string>();
             var temp_path = string.Format("{0}\\{1}", Application.StartupPath, ConfigurationManager.AppSettings["Cache"].ToString());
 
             int diaoxing_id = Convert.ToInt32(Drop_diaoxing.Tag);
@@ -2541,8 +2521,7 @@ namespace Alnelin.Main
             var leves = get_leves();
             var yueqi = get_yueqis();
             string midi_file_path = string.Format("{0}\\{1}", Application.StartupPath, ConfigurationManager.AppSettings["midi_file"].ToString());
-            filenames= bianqu.Shengcheng_yg_Midi(diaoshi_id, diaoxing_id, leves, yueqi, midi_file_path, temp_path, tempo_value, Lable_Yueduan.Text.ToString());
-            return filenames;
+            return bianqu.Shengcheng_yg_Midi(diaoshi_id, diaoxing_id, leves, yueqi, midi_file_path, temp_path, tempo_value, Lable_Yueduan.Text.ToString());
         }
 
         private List<DateTime> tapTimes = new List<DateTime>();
