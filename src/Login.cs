@@ -50,8 +50,8 @@ namespace Alnelin.Main
 
         private void Btn_Login_Click(object sender, EventArgs e)
         {
-            string email_address = input_email.Text.ToString();
-            string email_password = input_password.Text.ToString();
+            string email_address = input_email.Text;
+            string email_password = input_password.Text;
             if (string.IsNullOrEmpty(email_address))
             {
                 Common.Messgage_error(this, global_data.Lang[ConfigurationManager.AppSettings["Lang"].ToString()]["login_email_None"]);

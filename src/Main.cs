@@ -477,7 +477,7 @@ namespace Alnelin.Main
         {
             foreach (KeyValuePair<string, int> item in global_data.dic_stringTonum)
             {
-                txt = txt.Replace(item.Key.ToString(), item.Value.ToString());
+                txt = txt.Replace(item.Key, item.Value.ToString());
             }
             return txt;
         }
@@ -498,7 +498,7 @@ namespace Alnelin.Main
             var leves= get_leves();
             var yueqi = get_yueqis();
             string midi_file_path = string.Format("{0}\\{1}", Application.StartupPath, ConfigurationManager.AppSettings["midi_file"].ToString());
-            midi_filename = bianqu.Shengcheng_Midi(diaoshi_id, diaoxing_id, leves, yueqi, midi_file_path, output_folder, tempo_value, Lable_Yueduan.Text.ToString());
+            midi_filename = bianqu.Shengcheng_Midi(diaoshi_id, diaoxing_id, leves, yueqi, midi_file_path, output_folder, tempo_value, Lable_Yueduan.Text);
         }
 
         private Dictionary<string, List<yue_qi>> get_yueqis()
@@ -523,8 +523,8 @@ namespace Alnelin.Main
             foreach (System.Windows.Forms.Control item in Flowpanel_Main.Controls)
             {
                 Fengge_model fengge_Model= global_data.list_fengge.FirstOrDefault(a=>a.Id == fengGe_num).Clone();
-                var yueduan_name= item.Name.ToString().Split('_');
-                List<yue_qi> list_tempyueqi = fengge_Model.Yueduan.Where(a=>a.Name== yueduan_name[yueduan_name.Length-1].ToString()).ToList()[0].Yue_qi;
+                var yueduan_name= item.Name.Split('_');
+                List<yue_qi> list_tempyueqi = fengge_Model.Yueduan.Where(a=>a.Name== yueduan_name[yueduan_name.Length-1]).ToList()[0].Yue_qi;
 
                 var panel_yueqi = item.Controls[1].Controls[1];
                
@@ -648,7 +648,7 @@ namespace Alnelin.Main
                     }
                     break;
             }
-            Lable_Yueduan.Text += btn.Text.ToString();
+            Lable_Yueduan.Text += btn.Text;
         }
 
         private void radioButton_Jiepai_Click(object sender, EventArgs e)
@@ -1115,7 +1115,7 @@ namespace Alnelin.Main
                 AntdUI.Button temp = item as AntdUI.Button;
                 if (temp != null)
                 {
-                    if (temp.Text.ToString() == yueduan)
+                    if (temp.Text == yueduan)
                     {
                         btn_info.Type = temp.Type;
                         btn_info.Text = temp.Text;
@@ -1286,7 +1286,7 @@ namespace Alnelin.Main
                 }
             }
             yueduan_jishus.Add(jishu);
-            leves.Add(strs[2].ToString(), yueduan_jishus);
+            leves.Add(strs[2], yueduan_jishus);
             //yueqi
             Dictionary<string, List<yue_qi>> yueqi = new Dictionary<string, List<yue_qi>>();
             int fengGe_num = 0;
@@ -1300,8 +1300,8 @@ namespace Alnelin.Main
                 fengGe_num = Convert.ToInt32(menu_fengge.Tag);
             }
             Fengge_model fengge_Model = global_data.list_fengge.FirstOrDefault(a => a.Id == fengGe_num).Clone();
-            var yueduan_name = pannel.Name.ToString().Split('_');
-            List<yue_qi> list_tempyueqi = fengge_Model.Yueduan.Where(a => a.Name == yueduan_name[yueduan_name.Length - 1].ToString()).ToList()[0].Yue_qi;
+            var yueduan_name = pannel.Name.Split('_');
+            List<yue_qi> list_tempyueqi = fengge_Model.Yueduan.Where(a => a.Name == yueduan_name[yueduan_name.Length - 1]).ToList()[0].Yue_qi;
 
             var panel_yueqi = pannel.Controls[1].Controls[1];
 
@@ -2521,7 +2521,7 @@ namespace Alnelin.Main
             var leves = get_leves();
             var yueqi = get_yueqis();
             string midi_file_path = string.Format("{0}\\{1}", Application.StartupPath, ConfigurationManager.AppSettings["midi_file"].ToString());
-            return bianqu.Shengcheng_yg_Midi(diaoshi_id, diaoxing_id, leves, yueqi, midi_file_path, temp_path, tempo_value, Lable_Yueduan.Text.ToString());
+            return bianqu.Shengcheng_yg_Midi(diaoshi_id, diaoxing_id, leves, yueqi, midi_file_path, temp_path, tempo_value, Lable_Yueduan.Text);
         }
 
         private List<DateTime> tapTimes = new List<DateTime>();
