@@ -553,7 +553,7 @@ namespace Alnelin.Main
                     AntdUI.Input input = panel.Controls[1] as AntdUI.Input;
                     if(string.IsNullOrEmpty(input.Text))
                     {
-                        jishu.Jiepai.Value = jishu.Jiepai.Value + 480;
+                        jishu.Jiepai.Value = jishu.Jiepai.Value + Bianqu_BLL.Ticks;
                     }
                     else
                     {
@@ -562,7 +562,7 @@ namespace Alnelin.Main
                         jishu = new Jishu_model();
                         jishu.Id = Convert.ToInt32(input.Text);
                         jishu.Name = input.Text;
-                        jishu.Jiepai = new Jiepai_model(input.Text, 480);
+                        jishu.Jiepai = new Jiepai_model(input.Text, Bianqu_BLL.Ticks);
                         num++;
                     }
                 }
@@ -1272,7 +1272,7 @@ namespace Alnelin.Main
                 AntdUI.Input input = panel.Controls[1] as AntdUI.Input;
                 if (string.IsNullOrEmpty(input.Text))
                 {
-                    jishu.Jiepai.Value = jishu.Jiepai.Value + 480;
+                    jishu.Jiepai.Value = jishu.Jiepai.Value + Bianqu_BLL.Ticks;
                 }
                 else
                 {
@@ -1281,7 +1281,7 @@ namespace Alnelin.Main
                     jishu = new Jishu_model();
                     jishu.Id = Convert.ToInt32(input.Text);
                     jishu.Name = input.Text;
-                    jishu.Jiepai = new Jiepai_model(input.Text, 480);
+                    jishu.Jiepai = new Jiepai_model(input.Text, Bianqu_BLL.Ticks);
                     num++;
                 }
             }
@@ -2269,9 +2269,8 @@ namespace Alnelin.Main
                     btn_play_global.Icon = Resources.play_select;
                     btn_play_global.Tag = "0";
                 });
-                int tick_value = 480;
                 int tempo= Convert.ToInt32( num_tempo.Text);
-                double interval =  60000d / (tempo * tick_value);
+                double interval =  60000d / (tempo * Bianqu_BLL.Ticks);
                 timer_play_global.Interval = Math.Max(1, (int)interval);
                 var total_time = bASS_BLL.total_second;
                 long cell_time= total_time / list.Count;
@@ -2430,7 +2429,7 @@ namespace Alnelin.Main
                                     AntdUI.Input input = panel.Controls[1] as AntdUI.Input;
                                     if (string.IsNullOrEmpty(input.Text))
                                     {
-                                        jishu.Jiepai.Value = jishu.Jiepai.Value + 480;
+                                        jishu.Jiepai.Value = jishu.Jiepai.Value + Bianqu_BLL.Ticks;
                                     }
                                     else
                                     {
@@ -2439,7 +2438,7 @@ namespace Alnelin.Main
                                         jishu = new Jishu_model();
                                         jishu.Id = Convert.ToInt32(input.Text);
                                         jishu.Name = input.Text;
-                                        jishu.Jiepai = new Jiepai_model(input.Text, 480);
+                                        jishu.Jiepai = new Jiepai_model(input.Text, Bianqu_BLL.Ticks);
                                         num++;
                                     }
                                 }
