@@ -24,7 +24,7 @@ namespace Alnelin.Tests
             return (wav.Length - 44) / 176400.0;
         }
 
-        // J15：导出音频：免费会员得到 MP3，次数减一，次数为 0 时被拒；有 WAV_OUT 的会员还得到整首长度的 WAV
+        // 导出音频：免费会员得到 MP3，次数减一，次数为 0 时被拒；有 WAV_OUT 的会员还得到整首长度的 WAV
         [Fact]
         public void Export_audio()
         {
@@ -56,7 +56,7 @@ namespace Alnelin.Tests
             });
         }
 
-        // J16：导出分轨：每个乐器一个有声音的 WAV，放在音频输出目录下的新文件夹里（需要 Yingui_OUT）
+        // 导出分轨：每个乐器一个有声音的 WAV，放在音频输出目录下的新文件夹里（需要 Yingui_OUT）
         [Fact]
         public void Export_stems()
         {
@@ -79,7 +79,7 @@ namespace Alnelin.Tests
             });
         }
 
-        // J14：播放一个乐段（拍子格依次点亮）直到结束，按钮回到播放；停止；播放整首直到结束回调
+        // 播放一个乐段（拍子格依次点亮）直到结束，按钮回到播放；停止；播放整首直到结束回调
         [Fact]
         public void Play_a_section_and_the_song()
         {

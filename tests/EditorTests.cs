@@ -24,7 +24,7 @@ namespace Alnelin.Tests
             Common.save_fengge(global_data.list_fengge);
         }
 
-        // J8：右键我的风格 → 重命名 / 删除，保存到风格文件
+        // 右键我的风格 → 重命名 / 删除，保存到风格文件
         [Fact]
         public void Saved_style_rename_and_delete()
         {
@@ -48,7 +48,7 @@ namespace Alnelin.Tests
             });
         }
 
-        // J11：选预设填入和弦进行；保存当前进行（空进行、空名称被拒）；右键删除自定义预设
+        // 选预设填入和弦进行；保存当前进行（空进行、空名称被拒）；右键删除自定义预设
         [Fact]
         public void Chord_presets_pick_save_and_delete()
         {
@@ -86,7 +86,7 @@ namespace Alnelin.Tests
             });
         }
 
-        // J12：乐器开关选关或某个织体；骰子随机选织体
+        // 乐器开关选关或某个织体；骰子随机选织体
         [Fact]
         public void Instrument_switch_and_dice()
         {
@@ -104,7 +104,7 @@ namespace Alnelin.Tests
             });
         }
 
-        // J13：调性、调式、音源下拉；锁定的速度在选风格时保留；点按节拍器得出 BPM
+        // 调性、调式、音源下拉；锁定的速度在选风格时保留；点按节拍器得出 BPM
         [Fact]
         public void Key_mode_sound_font_locks_and_tap_tempo()
         {
@@ -146,7 +146,7 @@ namespace Alnelin.Tests
             });
         }
 
-        // J18：保存我的风格（空名称、空进行、空乐段被拒），存入风格文件并列在其风格下
+        // 保存我的风格（空名称、空进行、空乐段被拒），存入风格文件并列在其风格下
         [Fact]
         public void Save_my_style()
         {
@@ -183,7 +183,7 @@ namespace Alnelin.Tests
             });
         }
 
-        // J20：关闭主窗口清空缓存目录
+        // 关闭主窗口清空缓存目录
         [Fact]
         public void Closing_empties_the_cache()
         {

@@ -31,7 +31,7 @@ namespace Alnelin.Tests
             return main;
         }
 
-        // J17：拖出播放按钮得到整首 midi（会员 Mid_OUT；免费会员被拒）：每个和弦的音移到 D、A、B、G，速度与音色已设，长度为和弦总长
+        // 拖出播放按钮得到整首 midi（会员 Mid_OUT；免费会员被拒）：每个和弦的音移到 D、A、B、G，速度与音色已设，长度为和弦总长
         [Fact]
         public void Dragging_the_play_button_gives_the_whole_song()
         {
@@ -57,7 +57,7 @@ namespace Alnelin.Tests
             });
         }
 
-        // J17：拖出乐段名按钮得到该乐段的 midi；拖出乐器开关得到该织体的 midi（多声部织体每个声部一个文件）
+        // 拖出乐段名按钮得到该乐段的 midi；拖出乐器开关得到该织体的 midi（多声部织体每个声部一个文件）
         [Fact]
         public void Dragging_a_section_or_an_instrument_switch()
         {

@@ -15,7 +15,7 @@ namespace Alnelin.Tests
 
     public class LoginTests : UiTest
     {
-        // J1：空邮箱被拒；任意邮箱和密码经账号服务登录为免费会员，窗口关闭
+        // 空邮箱被拒；任意邮箱和密码经账号服务登录为免费会员，窗口关闭
         [Fact]
         public void Email_sign_in()
         {
@@ -45,7 +45,7 @@ namespace Alnelin.Tests
             Assert.Equal("088C4513298B48D1C8FDAA0248E54EA7", Alnelin.Common.AESHelper.Encrypt_None("me@example.com", "AlneLinE"));
         }
 
-        // J3：有更新版本且 old 为 0 时显示更新提示并退出
+        // 有更新版本且 old 为 0 时显示更新提示并退出
         [Fact]
         public void A_newer_required_version_shows_the_notice_and_exits()
         {
@@ -75,7 +75,7 @@ namespace Alnelin.Tests
             finally { listener.Close(); }
         }
 
-        // J4：shuoming 为 "0" 时打开登录窗口显示许可提示，确定后不再显示
+        // shuoming 为 "0" 时打开登录窗口显示许可提示，确定后不再显示
         [Fact]
         public void Licence_notice_shows_once()
         {

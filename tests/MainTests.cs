@@ -19,7 +19,7 @@ namespace Alnelin.Tests
         static int Sections(Form main) => Ui.Find<AntdUI.In.FlowLayoutPanel>(main, "Flowpanel_Main").Controls.Count;
         static AntdUI.Button SectionButton(Form main, string name) => Ui.Find<AntdUI.FlowPanel>(main, "fPanel_yueduans").Controls.Cast<AntdUI.Button>().First(b => b.Text == name);
 
-        // J6：无人登录时主窗口先打开登录窗口；登录后显示用户名、会员和今日剩余次数
+        // 无人登录时主窗口先打开登录窗口；登录后显示用户名、会员和今日剩余次数
         [Fact]
         public void Start_signs_in_and_shows_the_user()
         {
@@ -57,7 +57,7 @@ namespace Alnelin.Tests
             });
         }
 
-        // J7：选风格载入乐段按钮、速度、乐段序列和乐段面板；选我的风格恢复保存的一切
+        // 选风格载入乐段按钮、速度、乐段序列和乐段面板；选我的风格恢复保存的一切
         [Fact]
         public void Picking_a_style_loads_it_and_a_saved_style_restores_it()
         {
@@ -96,7 +96,7 @@ namespace Alnelin.Tests
             });
         }
 
-        // J9：乐段按钮追加乐段（免费会员最多 4 个），← 删除最后一个
+        // 乐段按钮追加乐段（免费会员最多 4 个），← 删除最后一个
         [Fact]
         public void Section_sequence_grows_to_the_free_limit_and_shrinks()
         {
@@ -118,7 +118,7 @@ namespace Alnelin.Tests
             });
         }
 
-        // J10：数字 1-7 变成 Ⅰ-Ⅶ 并按节拍补 '-'，填进每个乐段的和弦格；其他键被拒；和弦格只收 1-7
+        // 数字 1-7 变成 Ⅰ-Ⅶ 并按节拍补 '-'，填进每个乐段的和弦格；其他键被拒；和弦格只收 1-7
         [Fact]
         public void Chord_progression_typing()
         {

@@ -15,7 +15,7 @@ namespace Alnelin.Tests
         static void Drop(Control menu, string file) =>
             Ui.Raise(menu, "OnDragDrop", new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { file }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
 
-        // J19：设置抽屉：语言（保存并提示重启）、音频设备（保存）、拖入 .sf2 入库（会员权限；非 .sf2 或已有的被拒）、右键删除
+        // 设置抽屉：语言（保存并提示重启）、音频设备（保存）、拖入 .sf2 入库（会员权限；非 .sf2 或已有的被拒）、右键删除
         [Fact]
         public void Settings_drawer()
         {
